@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 using System.Net;
 using System.Windows.Forms;
 
-using OpenGL;
+using OpenTK.Graphics.OpenGL;
 
 using TelvoLor.Communications;
 using TelvoLor.Objects;
@@ -14,6 +14,9 @@ using TruePixPing = TelvoLor.Objects.truepixPing;
 
 namespace TelvoLor.Forms
 {
+	// OpenTK's GL bindings; the global namespace OpenGL holds only Glu.
+	using OpenGL = OpenTK.Graphics.OpenGL;
+
 	public class FrmTruePixMonitor : System.Windows.Forms.Form
 	{
 		#region INIT
@@ -536,19 +539,19 @@ namespace TelvoLor.Forms
 			Buffer.BlockCopy(currPattern, 0, values, 0, values.Length);
 
 			// Load our first bytes as the pattern texture.
-			OpenGL.GL.BindTexture(TextureTarget.Texture2d, uTexId);
+			OpenGL.GL.BindTexture(TextureTarget.Texture2D, uTexId);
 			OpenGL.ErrorCode code = OpenGL.GL.GetError();
 
-			OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureWrapS, bRepeatPattern ? (int)OpenGL.TextureWrapMode.Repeat : (int)OpenGL.TextureWrapMode.ClampToEdge); // GL_CLAMP_TO_EDGE
-			OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureWrapT, bRepeatPattern ? (int)OpenGL.TextureWrapMode.Repeat : (int)OpenGL.TextureWrapMode.ClampToEdge); // GL_CLAMP_TO_EDGE
-			OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureMagFilter, (int)(!bSharpResolution ? OpenGL.TextureMagFilter.Linear  : OpenGL.TextureMagFilter.Nearest));
+			OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapS, bRepeatPattern ? (int)OpenGL.TextureWrapMode.Repeat : (int)OpenGL.TextureWrapMode.ClampToEdge); // GL_CLAMP_TO_EDGE
+			OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapT, bRepeatPattern ? (int)OpenGL.TextureWrapMode.Repeat : (int)OpenGL.TextureWrapMode.ClampToEdge); // GL_CLAMP_TO_EDGE
+			OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)(!bSharpResolution ? OpenGL.TextureMagFilter.Linear  : OpenGL.TextureMagFilter.Nearest));
 			// With no mipmaps the min filter must be a non-mipmap mode for OpenGL to treat the
 			// texture as complete; Nearest keeps each sample a distinct block instead of blending
 			// neighbours.
-			OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureMinFilter, (int)(!bSharpResolution ? OpenGL.TextureMinFilter.Linear : OpenGL.TextureMinFilter.Nearest));
+			OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)(!bSharpResolution ? OpenGL.TextureMinFilter.Linear : OpenGL.TextureMinFilter.Nearest));
 
 			OpenGL.GL.TexImage2D(
-					TextureTarget.Texture2d,
+					TextureTarget.Texture2D,
 					0,
 					OpenGL.PixelInternalFormat.Rgba,
 					(int)texWidth,
@@ -559,7 +562,7 @@ namespace TelvoLor.Forms
 					values);
 			code = OpenGL.GL.GetError();
 
-			OpenGL.GL.BindTexture(TextureTarget.Texture2d, 0);
+			OpenGL.GL.BindTexture(TextureTarget.Texture2D, 0);
 
 			return uTexId;
 		} // ReLoadTextureFromPattern(uint uTexId, TexturePattern pattern, ref uint texWidth, ref uint texHeight) 
@@ -661,7 +664,7 @@ namespace TelvoLor.Forms
 			OpenGL.GL.PushMatrix();
 
 			OpenGL.GL.Enable(EnableCap.Map2TextureCoord2);
-			OpenGL.GL.Enable(EnableCap.Texture2d);
+			OpenGL.GL.Enable(EnableCap.Texture2D);
 			OpenGL.GL.Enable(EnableCap.Blend);
 			OpenGL.GL.BlendFunc(OpenGL.BlendingFactorSrc.SrcAlpha, OpenGL.BlendingFactorDest.OneMinusSrcAlpha);
 
@@ -681,13 +684,13 @@ namespace TelvoLor.Forms
 
 			lock (_lockTexture)
 			{
-				OpenGL.GL.BindTexture(TextureTarget.Texture2d, texname_truepix);
+				OpenGL.GL.BindTexture(TextureTarget.Texture2D, texname_truepix);
 				error = OpenGL.GL.GetError();
 
 				if (pingValuesColor != null)
 				{
 					OpenGL.GL.TexSubImage2D(
-						TextureTarget.Texture2d,
+						TextureTarget.Texture2D,
 						0,
 						0,
 						(int)row,
@@ -753,9 +756,9 @@ namespace TelvoLor.Forms
 
 				OpenGL.GL.End();
 
-				OpenGL.GL.Disable(EnableCap.Texture2d);
+				OpenGL.GL.Disable(EnableCap.Texture2D);
 
-				OpenGL.GL.BindTexture(TextureTarget.Texture2d, 0);
+				OpenGL.GL.BindTexture(TextureTarget.Texture2D, 0);
 			}
 
 			OpenGL.GL.Disable(EnableCap.Blend);
@@ -810,11 +813,11 @@ namespace TelvoLor.Forms
 
 					lock (_lockTexture)
 					{
-						OpenGL.GL.BindTexture(TextureTarget.Texture2d, texname_truepix);
+						OpenGL.GL.BindTexture(TextureTarget.Texture2D, texname_truepix);
 						error = OpenGL.GL.GetError();
 
 						OpenGL.GL.TexSubImage2D(
-							TextureTarget.Texture2d,
+							TextureTarget.Texture2D,
 							0,
 							0,
 							(int)row,
@@ -825,7 +828,7 @@ namespace TelvoLor.Forms
 							this._pingValuesRow);
 						error = OpenGL.GL.GetError();
 
-						OpenGL.GL.BindTexture(TextureTarget.Texture2d, 0);
+						OpenGL.GL.BindTexture(TextureTarget.Texture2D, 0);
 					} // lock
 
 				} // copy ping loop
@@ -850,12 +853,12 @@ namespace TelvoLor.Forms
 		{
 			// Draw overlay.
 			OpenGL.GL.Enable(EnableCap.Map2TextureCoord2);
-			OpenGL.GL.Enable(EnableCap.Texture2d);
+			OpenGL.GL.Enable(EnableCap.Texture2D);
 			OpenGL.GL.Enable(EnableCap.Blend);
 			OpenGL.GL.BlendFunc(OpenGL.BlendingFactorSrc.SrcAlpha, OpenGL.BlendingFactorDest.OneMinusSrcAlpha);
 			OpenGL.GL.Color3(System.Drawing.Color.White);
 
-			OpenGL.GL.BindTexture(TextureTarget.Texture2d, texMessage);
+			OpenGL.GL.BindTexture(TextureTarget.Texture2D, texMessage);
 			OpenGL.ErrorCode error = OpenGL.GL.GetError();
 
 			OpenGL.GL.Begin(BeginMode.Quads);
@@ -873,8 +876,8 @@ namespace TelvoLor.Forms
 
 			OpenGL.GL.End();
 
-			OpenGL.GL.BindTexture(TextureTarget.Texture2d, 0);
-			OpenGL.GL.Disable(EnableCap.Texture2d);
+			OpenGL.GL.BindTexture(TextureTarget.Texture2D, 0);
+			OpenGL.GL.Disable(EnableCap.Texture2D);
 			OpenGL.GL.Disable(EnableCap.Blend);
 		} // OverlayMessageTexture(uint texMessage) 
 
@@ -1264,36 +1267,36 @@ namespace TelvoLor.Forms
 		bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 		}
 		OpenGL.ErrorCode error;
-		uint id = OpenGL.GL.GenTexture();
-		OpenGL.GL.BindTexture(TextureTarget.Texture2d, id);
+		uint id = (uint)OpenGL.GL.GenTexture();
+		OpenGL.GL.BindTexture(TextureTarget.Texture2D, id);
 		error = OpenGL.GL.GetError();
 		switch (quality)
 		{
 		case 1:
-		OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Nearest);
-		OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Nearest);
+		OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Nearest);
+		OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Nearest);
 		break;
 
 		case 0:
 		default:
-		OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
-		OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
+		OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
+		OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
 		break;
 		}
 
 		if (repeat)
 		{
-				OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureWrapS, (int)OpenGL.TextureWrapMode.Repeat);
-				OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureWrapT, (int)OpenGL.TextureWrapMode.Repeat);
+				OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapS, (int)OpenGL.TextureWrapMode.Repeat);
+				OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)OpenGL.TextureWrapMode.Repeat);
 			}
 		else
 		{
-				OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureWrapS, (int)OpenGL.TextureWrapMode.ClampToEdge);
-				OpenGL.GL.TexParameter(TextureTarget.Texture2d, TextureParameterName.TextureWrapT, (int)OpenGL.TextureWrapMode.ClampToEdge);
+				OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapS, (int)OpenGL.TextureWrapMode.ClampToEdge);
+				OpenGL.GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)OpenGL.TextureWrapMode.ClampToEdge);
 			}
 		// Allocates storage with no data; the pixels are filled by TexSubImage2D once the bitmap
 		// is locked.
-		OpenGL.GL.TexImage2D(TextureTarget.Texture2d, 0,	OpenGL.PixelInternalFormat.Rgba, bitmap.Width, bitmap.Height,
+		OpenGL.GL.TexImage2D(TextureTarget.Texture2D, 0,	OpenGL.PixelInternalFormat.Rgba, bitmap.Width, bitmap.Height,
 			0, OpenGL.PixelFormat.Bgra, OpenGL.PixelType.UnsignedByte, (byte[])null);
 		error = OpenGL.GL.GetError();
 
@@ -1302,7 +1305,7 @@ namespace TelvoLor.Forms
 		BitmapData data = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height),
 		ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-		OpenGL.GL.TexSubImage2D(TextureTarget.Texture2d, 0, 0, 0, bitmap.Width, bitmap.Height, OpenGL.PixelFormat.Bgra, OpenGL.PixelType.UnsignedByte, data.Scan0);
+		OpenGL.GL.TexSubImage2D(TextureTarget.Texture2D, 0, 0, 0, bitmap.Width, bitmap.Height, OpenGL.PixelFormat.Bgra, OpenGL.PixelType.UnsignedByte, data.Scan0);
 		error = OpenGL.GL.GetError();
 		// UnlockBits must come before Dispose. The bitmap is disposed here, so callers hand over
 		// ownership and must not use it afterwards.
@@ -1310,7 +1313,7 @@ namespace TelvoLor.Forms
 
 		bitmap.Dispose();
 
-		OpenGL.GL.BindTexture(TextureTarget.Texture2d, 0);
+		OpenGL.GL.BindTexture(TextureTarget.Texture2D, 0);
 		return id;
 		} // LoadTextureFromBitmap(Bitmap bitmap)
 

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using OpenTK;
-using OpenGL;
+using OpenTK.Graphics.OpenGL;
 using TelvoLor.Controls.GLControl;
 
 namespace TelvoLor.Controls {
