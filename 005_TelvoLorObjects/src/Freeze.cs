@@ -28,5 +28,13 @@ namespace TelvoLor.Objects
       if (ArrayPosition >= 0 && ArrayPosition < _ValueArray.Length)
         base.SetArray(ArrayPosition);
     }
+
+    /// <summary>
+    /// Freezing only holds the display, so there is no sonar command.
+    /// </summary>
+    public override string GetCommand()
+    {
+      return "";
+    }
   }
 }
