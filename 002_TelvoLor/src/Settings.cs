@@ -2848,9 +2848,8 @@ namespace TelvoLor
         }
         /// <summary>
         /// Sends a config packet per device, 0–3 in discovery order. After each call the returned
-        /// CFID is stored into the matching ConfigID. CFID is passed by ref and not reset between
-        /// calls, so each stored value is whatever that call left in it. The result is true if any
-        /// packet was sent.
+        /// CFID is stored into the matching ConfigID. CFID is an out parameter, so each stored
+        /// value is the one that call returned. The result is true if any packet was sent.
         /// </summary>
         public bool SendOutConfigurationCommands(bool bForceSend)
         {
@@ -2861,19 +2860,19 @@ namespace TelvoLor
             lock (lock_NetworkSettings)
             {
                 // send out this combination of IP Addresses
-                if (_BinaryDiscovery.SendConfigPacket(0, bForceSend, ref CFID))
+                if (_BinaryDiscovery.SendConfigPacket(0, bForceSend, out CFID))
                 { bSentAny = true; }
                 _NetworkSettings.Sonar1_ConfigID = CFID;
 
-                if (_BinaryDiscovery.SendConfigPacket(1, bForceSend, ref CFID))
+                if (_BinaryDiscovery.SendConfigPacket(1, bForceSend, out CFID))
                 { bSentAny = true; }
                 _NetworkSettings.Sim1_ConfigID = CFID;
 
-                if (_BinaryDiscovery.SendConfigPacket(2, bForceSend, ref CFID))
+                if (_BinaryDiscovery.SendConfigPacket(2, bForceSend, out CFID))
                 { bSentAny = true; }
                 _NetworkSettings.Sonar2_ConfigID = CFID;
 
-                if (_BinaryDiscovery.SendConfigPacket(3, bForceSend, ref CFID))
+                if (_BinaryDiscovery.SendConfigPacket(3, bForceSend, out CFID))
                 { bSentAny = true; }
                 _NetworkSettings.Sim2_ConfigID = CFID;
             }

@@ -22,7 +22,10 @@ namespace TelvoLor
         pwNormal,
         pwMMoff_ELFon,
         pwMMon_ELFoff,
-        pwMMon_ELFon
+        pwMMon_ELFon,
+        // Names the multi-mode settings use
+        Multimode = pwMMon_ELFoff,
+        MultiModeActive = pwMMon_ELFon
     };
 
     public enum enumImageryVideoFrameRate

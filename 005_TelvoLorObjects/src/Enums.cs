@@ -23,7 +23,17 @@ namespace TelvoLor.Objects
 		/// MissionMode_Last aliases the final mode, so range checks stay correct only if new modes
 		/// update it.
 		/// </summary>
-		MissionMode_Last = MissionMode_Up_FLS_Wide
+		MissionMode_Last = MissionMode_Up_FLS_Wide,
+		// Names the callers use: the two forward-looking modes are the Down FLS modes; the others
+		// name no mode above and follow MissionMode_Last, so no sonar is ever in them.
+		MissionModeForwardLooking = MissionMode_Down_FLS_Wide,
+		MissionModeForwardLookingOneDegree = MissionMode_Down_FLS_Narrow,
+		Undefined = MissionMode_Last + 1,
+		NearfieldMosaicingNarrow,
+		NormalIncidence,
+		NormalIncidenceNarrow,
+		SingleHead,
+		SingleHeadDF
 	}
 
 	/// <summary>
@@ -87,7 +97,12 @@ namespace TelvoLor.Objects
 	{
 		Interface_Off = 0,
 		Interface_RS232,
-		Interface_Ethernet
+		Interface_Ethernet,
+		// Names the callers use
+		Idx_Disabled = Interface_Off,
+		ispOff = Interface_Off,
+		ispRS232 = Interface_RS232,
+		ispEthernet = Interface_Ethernet
 	}
 
 	/// <summary>
@@ -108,7 +123,13 @@ namespace TelvoLor.Objects
 		Hot,
 		Jet,
 		YellowBlue,
-        None
+        None,
+		// Names the TruePix monitor uses
+		palette_SonarColor = BlueYellowDim,
+		palette_BlackWhite = BlackWhite,
+		palette_BlueYellow = BlueYellow,
+		palette_Copper_Black = Copper,
+		palette_White_Black = WhiteBlack
 	}
 
 	/// <summary>
@@ -123,7 +144,16 @@ namespace TelvoLor.Objects
 		UltraHighResolution,
 		HighDensity,
 		LowFrequency,
-		FullSpectrum
+		FullSpectrum,
+		// Names the callers use; the large bottom tracker is no option bit (its test reads the
+		// export depth), so it follows the bits.
+		select_optTruePix = TruePix,
+		select_optDepthRating = DepthRating,
+		select_optForwardLooking = ForwardLooking,
+		select_optWaterColumn = WaterColumn,
+		select_optUltraHighResolution = UltraHighResolution,
+		select_optLowFrequency = LowFrequency,
+		select_optLargeBottomTracker
 	}
 
 	public enum enumStatusSTS0_LED_Value
@@ -158,7 +188,14 @@ namespace TelvoLor.Objects
 		/// </summary>
 		Meters,
 		SurveyFeet,
-		None
+		None,
+		// Names the callers use
+		DisplayMeters = Meters,
+		units_meters = Meters,
+		ISP_du_Meters = Meters,
+		units_feet = SurveyFeet,
+		English = SurveyFeet,
+		ISP_du_Feet = SurveyFeet
 	}
 
 	public enum enumSonarModel
@@ -169,7 +206,21 @@ namespace TelvoLor.Objects
 		head2024,
 		head2022,
 		head2020,
-		head2026
+		head2026,
+		// Names the callers use. The last five name no model above; no model string maps to them.
+		SonarModel2020 = head2020,
+		SonarModel2022_2024 = head2022,
+		SonarModelUnknown = head2024,
+		Sonar180KHz_ExtendedRange = head2026,
+		Sonar2126 = head2020,
+		Sonar2026 = head2024,
+		Sonar2028 = head2022,
+		Sonar2011 = head2026,
+		Rt = head2026 + 1,
+		T20_P,
+		Hydrosweep,
+		TelvoLorModelUnknown,
+		ril
 	}
 
 	/// <summary>
@@ -182,7 +233,11 @@ namespace TelvoLor.Objects
 		/// </summary>
 		ISP_PulseType_CW = 0,
 		ISP_PulseType_FM,
-		ISP_PulseType_Ricker	// Choose Ricker for ISP pulse type
+		ISP_PulseType_Ricker,	// Choose Ricker for ISP pulse type
+		// Names the ISP monitor uses; Ricker is the type without a pulse width to set.
+		ISP_pt_CW = ISP_PulseType_CW,
+		ISP_pt_FM = ISP_PulseType_FM,
+		ISP_pt_None = ISP_PulseType_Ricker
 	};
 
 	/// <summary>

@@ -36,7 +36,14 @@ namespace TelvoLor.Objects
 		Sim2,
 		MultiMode_Head1,
 		MultiMode_Head2,
-		DoesNotApply
+		DoesNotApply,
+		// Names the callers use
+		source_Head1 = Head1,
+		source_Head2 = Head2,
+		source_Both = DoesNotApply,
+		SonarhHead1 = Head1,
+		SonarhHead2 = Head2,
+		CurrentSettings = Head1
 	};
 	#endregion End - Enums
 }

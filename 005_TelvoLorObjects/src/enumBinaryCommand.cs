@@ -37,7 +37,48 @@ namespace TelvoLor.Objects
 		/// LastBinaryCommand marks the count of identifiers and is not itself a command, so new
 		/// commands go before it.
 		/// </summary>
-		LastBinaryCommand
+		LastBinaryCommand,
+
+		// Names the callers use, each equal to the identifier above that it means. They follow
+		// LastBinaryCommand so no value above moves.
+		cmd_Absorption = Absorption, cmd_AcousticImagingBrightness = AI_Brightness, cmd_AcousticImagingHeight = AI_Height, cmd_Auto = Auto,
+		cmd_BaudGPS = Baud_GPS, cmd_BaudHeading = Baud_Heading, cmd_BaudMotion = Baud_Motion, cmd_BaudSVP = Baud_SVP,
+		cmd_BottomSampling = BottomSampling,
+		cmd_DataBitsGPS = DataBits_GPS, cmd_DataBitsHeading = DataBits_Heading, cmd_DataBitsMotion = DataBits_Motion, cmd_DataBitsSVP = DataBits_SVP,
+		cmd_GPSDriverType = Driver_GPS, cmd_HeadingDriverType = Driver_Heading, cmd_MotionDriverType = Driver_Motion, cmd_SVPDriverType = Driver_SVP,
+		cmd_DualHeadMode = DualHeadMode,
+		cmd_AppInitiatedGPSRS232 = Enable_GPS, cmd_AppInitiatedHeadingRS232 = Enable_Heading, cmd_AppInitiatedMotionRS232 = Enable_Motion, cmd_AppInitiatedSVPRS232 = Enable_SVP,
+		cmd_Filter = Filter, cmd_Frequency = Frequency,
+		cmd_Gain = Gain, cmd_GateMax = GateMax, cmd_GateMin = GateMin, cmd_GateSlope = GateSlope, cmd_Intensity = Intensity,
+		cmd_IPAddressGPS = IP_GPS, cmd_IPAddressHeading = IP_Heading, cmd_IPAddressMotion = IP_Motion, cmd_IPAddressSVP = IP_SVP,
+		cmd_MissionMode_PROJ = MissionMode_PROJ, cmd_MissionMode_TWIX = MissionMode_TWIX,
+		cmd_ParityGPS = Parity_GPS, cmd_ParityHeading = Parity_Heading, cmd_ParityMotion = Parity_Motion, cmd_ParitySVP = Parity_SVP,
+		cmd_PingMode = Ping, cmd_PingRateLimit = PingRateLimit, cmd_PingRateMax = PingRateMax,
+		cmd_PitchStabilize = PitchStabilize, cmd_Power = Power,
+		cmd_PortGPS = Port_GPS, cmd_PortHeading = Port_Heading, cmd_PortMotion = Port_Motion, cmd_PortSVP = Port_SVP, cmd_PPS_Edge = PPS_Edge,
+		cmd_ProjectorOrientation = ProjectorOrientation, cmd_ProjectorZOffset = ProjectorZOffset,
+		cmd_PulseLength = PulseLength, cmd_Range = Range, cmd_RangeEnable = RangeEnable, cmd_MinRange = RangeMin, cmd_MaxRange = RangeMax, cmd_RollStabilize = RollStabilize,
+		cmd_SectorCoverage = SectorCoverage, cmd_SectorRotate = SectorRotate, cmd_SlotConfig = Service, cmd_Snippets = Snippets,
+		cmd_SonarHeadTilt = SonarHeadTilt, cmd_SonarPower = SonarPowerOn, cmd_TxSoundVelocity = SoundVelocity, cmd_Spreading = Spreading,
+		cmd_StopBitsGPS = StopBits_GPS, cmd_StopBitsHeading = StopBits_Heading, cmd_StopBitsMotion = StopBits_Motion, cmd_StopBitsSVP = StopBits_SVP,
+		cmd_SyncInGPS = SyncIn_GPS, cmd_SyncOutGPS = SyncOut_GPS,
+		cmd_TriggerSource = TriggerSource, cmd_TruePix = TruePix, cmd_TruePixGate = TruePixGate, cmd_UltraHighDensity = UltraHighDensity, cmd_UseGates = UseGates,
+		cmd_UseCustomSoundVelocity = UseSoundVelocity, cmd_VerticalBeamwidth = VerticalBeamwidth, cmd_VerticalSteeringAngle = VerticalSteering,
+		cmd_WaterColumnRecordMode = WaterColumnRecordMode,
+
+		// Sonar display and remote control
+		AbsorptionCommand = Absorption, SetGainCommand = Gain,
+		SetGateMaxCommand = GateMax, SetGateMinCommand = GateMin, SetGateSlopeCommand = GateSlope,
+		PassThroughCommand = Ping, SetTransmitPowerCommand = Power, pulseWidthSetting = PulseLength,
+		SetTotalWindowLengthCmd = Range, sectorCoverage = SectorCoverage, sectorRotate = SectorRotate,
+		SpreadingCommand = Spreading,
+		WaterColumn1EnableCommand = WaterColumnRecordStopHd1, WaterColumn2EnableCommand = WaterColumnRecordStopHd2,
+		SetProfileDepthCommand = Auto, SetGatesOnCommand = UseGates, SetAcousticImageSettingsCommand = AI_Brightness,
+
+		// Firmware update and saturation monitor
+		MULTIPLES = Snippets, PIXDATAFORMAT = TruePix, WATERCOLUMN_RECORDING_MODE = WaterColumnRecordMode,
+		ACOUSTIC_IMAGE_HEIGHT = AI_Height, PING_RATE_LIMIT_ = PingRateLimit, SET_PING_RATE = PingRateMax,
+		OceanSettingsAbsorption = Absorption, OceanSettingsSpreading = Spreading
 	};
 	#endregion End - Enums
 

@@ -263,10 +263,10 @@ namespace TelvoLor.Forms
                     // only to Sonar1.
                     switch ( (int)_Parent.Settings.Sonar1.GetModel() )
                     {
-                        case (int)TelvoLorModels.MODEL2024:
+                        case (int)enumSonarModel.head2024:
                             cmdValue = "0xF10121A0";
                             break;
-                        case (int)TelvoLorModels.MODEL2020:
+                        case (int)enumSonarModel.head2020:
                             cmdValue = "0xF10111A1";
                             break;
                         default:

@@ -1008,7 +1008,7 @@ namespace TelvoLor.Forms
                     this.Parent.Settings.MultiModeSettings.IsActiveLowFreqSettings = true;
                 }
 
-                lock (TelvoLor.Forms.Settings.lock_Sonar1_Settings)
+                lock (Settings.lock_Sonar1_Settings)
                 {
                     // The pulse width is switched to the state for low frequencies with multi-mode
                     // on.
@@ -1024,7 +1024,7 @@ namespace TelvoLor.Forms
                     this.Parent.Settings.MultiModeSettings.IsActiveLowFreqSettings = false;
                 }
 
-                lock (TelvoLor.Forms.Settings.lock_Sonar1_Settings)
+                lock (Settings.lock_Sonar1_Settings)
                 {
                     // The pulse width is switched back to the state for multi-mode on with low
                     // frequencies off.

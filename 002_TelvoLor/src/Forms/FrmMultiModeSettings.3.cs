@@ -309,7 +309,7 @@ namespace TelvoLor.Forms
             }
         }
 
-        private void SetPresetMode(TelvoLor.Objects.MultiModeSettings.presetMultiMode newMode)
+        private void SetPresetMode(presetMultiMode newMode)
         {
             // The last argument is the head number. Head 2 is loaded only in dual mode.
             MultiModeSettings.LoadPresetMatrixSettings(_Current_MultiModeSettings_Saved, newMode, 1);

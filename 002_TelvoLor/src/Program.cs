@@ -1,0 +1,16 @@
+namespace TelvoLor
+{
+    static class Program
+    {
+        /// <summary>
+        /// Text put between the configuration file name and its extension; empty gives
+        /// CurrentSettings.ini beside the exe.
+        /// </summary>
+        public static string configuationFileNameExtension = "";
+
+        /// <summary>
+        /// Set while the application shuts down; no command is queued then.
+        /// </summary>
+        public static bool abortingApp;
+    }
+}
