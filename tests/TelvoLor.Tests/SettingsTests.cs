@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Text;
+using TelvoLor.Objects;
+using Xunit;
+
+namespace TelvoLor.Tests
+{
+	public class SettingsTests
+	{
+		// Load opens discovery receivers on the GUI ports + 2, so every port stays in 47600-47699.
+		static Settings NewSettings(int firstPort)
+		{
+			Settings settings = new Settings();
+			settings.NetworkSettings.Gui1_Port = firstPort;
+			settings.NetworkSettings.Gui2_Port = firstPort + 10;
+			settings.DisplaySettings.Units = enumDisplayUnits.Meters;
+			return settings;
+		}
+
+		static void AssertCommand(string code, float value, BinaryCommand command)
+		{
+			byte[] packet = command.GetCmdPacket();
+			Assert.Equal(12, packet.Length);
+			Assert.Equal("CMD0" + code, Encoding.ASCII.GetString(packet, 0, 8));
+			Assert.Equal(value, BinaryCommand.ExtractNetworkToHostToFloat(packet, 8), 3);
+		}
+
+		[Fact]
+		public void SaveThenLoadGivesBackNetworkSonarAndMultiModeValues()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "CurrentSettings" + Guid.NewGuid().ToString("N") + ".ini");
+			Settings saved = NewSettings(47600);
+			saved.NetworkSettings.Sonar1_IP = "127.0.0.5";
+			saved.NetworkSettings.Sonar1_SerialNumber = "SN0001";
+			saved.NetworkSettings.Sonar2_Port = 47650;
+			saved.Sonar1.Frequency = "300";
+			saved.Sonar1.Gain.Set(17);
+			saved.Sonar2.SectorCoverage = "90";
+			saved.MultiModeSettings.EnableMultiMode = true;
+			saved.MultiModeSettings.MissionModeEnum = mmModeSelect.idxCustom_2;
+			saved.MultiModeSettings.ModeName2 = "Pipeline survey";
+			saved.MultiModeSettings.Custom2.SetFrequencySetting(1, "200");
+			try
+			{
+				saved.Save(path, false);
+				Settings loaded = NewSettings(47620);
+				Assert.True(loaded.Load(path));
+
+				Assert.Equal("127.0.0.5", loaded.NetworkSettings.Sonar1_IP);
+				Assert.Equal("SN0001", loaded.NetworkSettings.Sonar1_SerialNumber);
+				Assert.Equal(47600, loaded.NetworkSettings.Gui1_Port);
+				Assert.Equal(47650, loaded.NetworkSettings.Sonar2_Port);
+				Assert.Equal("300", loaded.Sonar1.Frequency);
+				Assert.Equal(17f, loaded.Sonar1.Gain.Value);
+				Assert.Equal("90", loaded.Sonar2.SectorCoverage);
+				Assert.True(loaded.MultiModeSettings.EnableMultiMode);
+				Assert.Equal(mmModeSelect.idxCustom_2, loaded.MultiModeSettings.MissionModeEnum);
+				Assert.Equal("Pipeline survey", loaded.MultiModeSettings.ModeName2);
+				Assert.Equal("200", loaded.MultiModeSettings.Custom2.GetFrequencySetting(1));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void CreateBinaryCommandGivesTheCodeAndValueOfTheChosenHead()
+		{
+			Settings settings = NewSettings(47640);
+			settings.Sonar1.Range.Set(75);
+			settings.Sonar1.Gain.Set(12);
+			settings.Sonar1.Frequency = "300";
+			settings.Sonar2.Range.Set(30);
+			settings.Sonar2.Frequency = "200";
+
+			AssertCommand("RNG0", 75f, settings.CreateBinaryCommand(enumBinaryCommand.cmd_Range, enumCommandParamSource.source_Head1));
+			AssertCommand("RNG0", 30f, settings.CreateBinaryCommand(enumBinaryCommand.cmd_Range, enumCommandParamSource.source_Head2));
+			AssertCommand("GAN0", 12f, settings.CreateBinaryCommand(enumBinaryCommand.cmd_Gain, enumCommandParamSource.source_Head1));
+			AssertCommand("FRQ0", 300000f, settings.CreateBinaryCommand(enumBinaryCommand.cmd_Frequency, enumCommandParamSource.source_Head1));
+			AssertCommand("FRQ0", 200000f, settings.CreateBinaryCommand(enumBinaryCommand.cmd_Frequency, enumCommandParamSource.source_Head2));
+		}
+
+		[Fact]
+		public void RangeShownInFeetIsSentInMeters()
+		{
+			Settings settings = NewSettings(47660);
+			settings.DisplaySettings.Units = enumDisplayUnits.SurveyFeet;
+			settings.Sonar1.Range.Set(100);
+
+			AssertCommand("RNG0", 100f * Globals.fFeet2Meters, settings.CreateBinaryCommand(enumBinaryCommand.cmd_Range, enumCommandParamSource.source_Head1));
+		}
+
+		[Fact]
+		public void PerHeadCommandWithoutAHeadThrows()
+		{
+			Settings settings = NewSettings(47680);
+
+			Assert.Throws<Exception>(() => settings.CreateBinaryCommand(enumBinaryCommand.cmd_Gain, enumCommandParamSource.source_Both));
+		}
+	}
+}
