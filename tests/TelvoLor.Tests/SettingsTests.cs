@@ -8,12 +8,9 @@ namespace TelvoLor.Tests
 {
 	public class SettingsTests
 	{
-		// Load opens discovery receivers on the GUI ports + 2, so every port stays in 47600-47699.
-		static Settings NewSettings(int firstPort)
+		static Settings NewSettings()
 		{
 			Settings settings = new Settings();
-			settings.NetworkSettings.Gui1_Port = firstPort;
-			settings.NetworkSettings.Gui2_Port = firstPort + 10;
 			settings.DisplaySettings.Units = enumDisplayUnits.Meters;
 			return settings;
 		}
@@ -30,7 +27,10 @@ namespace TelvoLor.Tests
 		public void SaveThenLoadGivesBackNetworkSonarAndMultiModeValues()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "CurrentSettings" + Guid.NewGuid().ToString("N") + ".ini");
-			Settings saved = NewSettings(47600);
+			Settings saved = NewSettings();
+			// Load opens discovery receivers on the GUI ports + 2 of the file it reads.
+			saved.NetworkSettings.Gui1_Port = 47600;
+			saved.NetworkSettings.Gui2_Port = 47610;
 			saved.NetworkSettings.Sonar1_IP = "127.0.0.5";
 			saved.NetworkSettings.Sonar1_SerialNumber = "SN0001";
 			saved.NetworkSettings.Sonar2_Port = 47650;
@@ -44,7 +44,7 @@ namespace TelvoLor.Tests
 			try
 			{
 				saved.Save(path, false);
-				Settings loaded = NewSettings(47620);
+				Settings loaded = NewSettings();
 				Assert.True(loaded.Load(path));
 
 				Assert.Equal("127.0.0.5", loaded.NetworkSettings.Sonar1_IP);
@@ -68,7 +68,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void CreateBinaryCommandGivesTheCodeAndValueOfTheChosenHead()
 		{
-			Settings settings = NewSettings(47640);
+			Settings settings = NewSettings();
 			settings.Sonar1.Range.Set(75);
 			settings.Sonar1.Gain.Set(12);
 			settings.Sonar1.Frequency = "300";
@@ -85,7 +85,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void RangeShownInFeetIsSentInMeters()
 		{
-			Settings settings = NewSettings(47660);
+			Settings settings = NewSettings();
 			settings.DisplaySettings.Units = enumDisplayUnits.SurveyFeet;
 			settings.Sonar1.Range.Set(100);
 
@@ -95,7 +95,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void PerHeadCommandWithoutAHeadThrows()
 		{
-			Settings settings = NewSettings(47680);
+			Settings settings = NewSettings();
 
 			Assert.Throws<Exception>(() => settings.CreateBinaryCommand(enumBinaryCommand.cmd_Gain, enumCommandParamSource.source_Both));
 		}
