@@ -623,8 +623,8 @@ namespace TelvoLor.Forms
         #region form events
 
         /// <summary>
-        /// The load child form is closed first because it writes into the same Settings object. The
-        /// parent is then told that this form is closing.
+        /// The load and rename child forms are closed first because they write into the same
+        /// Settings object. The parent is then told that this form is closing.
         /// </summary>
         private void FrmMultiModeSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -632,6 +632,11 @@ namespace TelvoLor.Forms
             {
                 // explicitly close this frmLoad because it sets the same Settings object
                 _frmLoad.Close();
+            }
+
+            if (_frmRename != null)
+            {
+                _frmRename.Close();
             }
 
             Parent.FormMultiModeSettings_BeforeClose();

@@ -1521,9 +1521,9 @@ namespace TelvoLor.Forms
 			this.cmbTruePixPalette.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbTruePixPalette.FormattingEnabled = true;
 			this.cmbTruePixPalette.Items.AddRange(new object[] {
+            "Blue-Yellow Dim",
             "Black-White",
             "Blue-Yellow",
-            "Blue-Yellow Dim",
             "Copper-Black",
             "White-Black"});
 			this.cmbTruePixPalette.Location = new System.Drawing.Point(243, 17);
