@@ -1,54 +1,33 @@
-// Stand-in for the outside control IPAddressControlLib.IPAddressControl, an IPv4 address box of
-// four number fields, which no registry serves.
+// Stand-in for the outside control IPAddressControlLib.IPAddressControl, an IPv4 address box,
+// which no registry serves.
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace IPAddressControlLib
 {
     /// <summary>
-    /// Four fields of 0 to 255 separated by dots. Text is the dotted address; a blank box counts
-    /// as 0.
+    /// An IPv4 address box. Text is the dotted address of four numbers of 0 to 255; a blank or
+    /// unreadable part counts as 0 and a larger number as 255.
     /// </summary>
     public class IPAddressControl : UserControl
     {
-        private readonly TextBox[] _fields = new TextBox[4];
-        private bool _allowInternalTab;
+        private readonly TextBox _box = new TextBox();
         private bool _autoHeight;
-        private bool _readOnly;
 
         public IPAddressControl()
         {
-            for (int i = 0; i < 4; i++)
-            {
-                TextBox box = new TextBox();
-                box.BorderStyle = BorderStyle.None;
-                box.MaxLength = 3;
-                box.TextAlign = HorizontalAlignment.Center;
-                box.Tag = i;
-                box.KeyPress += new KeyPressEventHandler(Field_KeyPress);
-                box.TextChanged += new EventHandler(Field_TextChanged);
-                _fields[i] = box;
-                Controls.Add(box);
-            }
-            AllowInternalTab = false;
+            _box.BorderStyle = BorderStyle.None;
+            _box.Dock = DockStyle.Fill;
+            _box.KeyPress += new KeyPressEventHandler(Box_KeyPress);
+            _box.Leave += new EventHandler(Box_Leave);
+            _box.TextChanged += new EventHandler(Box_TextChanged);
+            Controls.Add(_box);
         }
 
         /// <summary>
-        /// When false, Tab leaves the control from any box; when true, it moves box by box.
+        /// The address is one field here, so Tab always leaves the control.
         /// </summary>
-        public bool AllowInternalTab
-        {
-            get { return _allowInternalTab; }
-            set
-            {
-                _allowInternalTab = value;
-                for (int i = 1; i < 4; i++)
-                {
-                    _fields[i].TabStop = value;
-                }
-            }
-        }
+        public bool AllowInternalTab { get; set; }
 
         /// <summary>
         /// When true, the height follows the font.
@@ -61,22 +40,18 @@ namespace IPAddressControlLib
                 _autoHeight = value;
                 if (value)
                 {
-                    Height = _fields[0].PreferredHeight + Height - ClientSize.Height;
+                    Height = _box.PreferredHeight + Height - ClientSize.Height;
                 }
             }
         }
 
         public bool ReadOnly
         {
-            get { return _readOnly; }
+            get { return _box.ReadOnly; }
             set
             {
-                _readOnly = value;
-                foreach (TextBox box in _fields)
-                {
-                    box.ReadOnly = value;
-                    box.BackColor = BackColor;
-                }
+                _box.ReadOnly = value;
+                _box.BackColor = BackColor;
             }
         }
 
@@ -89,105 +64,53 @@ namespace IPAddressControlLib
             }
             set
             {
-                string[] parts = (value ?? "").Split('.');
-                for (int i = 0; i < 4; i++)
-                {
-                    byte b;
-                    _fields[i].Text = (i < parts.Length && byte.TryParse(parts[i].Trim(), out b)) ? b.ToString() : "";
-                }
+                _box.Text = value;
+                _box.Text = Text;
             }
         }
 
         public byte[] GetAddressBytes()
         {
+            string[] parts = _box.Text.Split('.');
             byte[] bytes = new byte[4];
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < 4 && i < parts.Length; i++)
             {
-                byte.TryParse(_fields[i].Text, out bytes[i]);
+                int value;
+                int.TryParse(parts[i].Trim(), out value);
+                bytes[i] = (byte)Math.Min(Math.Max(value, 0), 255);
             }
             return bytes;
         }
 
         public void SetAddressBytes(byte[] bytes)
         {
-            for (int i = 0; i < 4; i++)
-            {
-                _fields[i].Text = bytes[i].ToString();
-            }
+            _box.Text = bytes[0] + "." + bytes[1] + "." + bytes[2] + "." + bytes[3];
         }
 
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            foreach (TextBox box in _fields)
-            {
-                box.BackColor = BackColor;
-            }
-        }
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            int w = ClientSize.Width / 4;
-            for (int i = 0; i < 4; i++)
-            {
-                _fields[i].SetBounds(i * w + 1, (ClientSize.Height - _fields[i].Height) / 2, w - 6, _fields[i].Height);
-            }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            int w = ClientSize.Width / 4;
-            using (Brush brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
-            {
-                for (int i = 1; i < 4; i++)
-                {
-                    e.Graphics.DrawString(".", Font, brush, i * w - 6, (ClientSize.Height - Font.Height) / 2);
-                }
-            }
+            _box.BackColor = BackColor;
         }
 
         /// <summary>
-        /// Digits only; a dot or a third digit moves to the next box.
+        /// Only digits and dots can be typed.
         /// </summary>
-        private void Field_KeyPress(object sender, KeyPressEventArgs e)
+        private void Box_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox box = (TextBox)sender;
-            int i = (int)box.Tag;
-            if (e.KeyChar == '.')
-            {
-                e.Handled = true;
-                if (i < 3 && box.Text.Length > 0)
-                {
-                    _fields[i + 1].Focus();
-                    _fields[i + 1].SelectAll();
-                }
-            }
-            else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
-            {
-                e.Handled = true;
-            }
+            e.Handled = !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.';
         }
 
         /// <summary>
-        /// Values above 255 become 255, and the control's TextChanged follows each box's.
+        /// Leaving the box shows the address as it is read.
         /// </summary>
-        private void Field_TextChanged(object sender, EventArgs e)
+        private void Box_Leave(object sender, EventArgs e)
         {
-            TextBox box = (TextBox)sender;
-            int value;
-            if (int.TryParse(box.Text, out value) && value > 255)
-            {
-                box.Text = "255";
-                return;
-            }
-            int i = (int)box.Tag;
-            if (box.Focused && box.Text.Length == 3 && i < 3)
-            {
-                _fields[i + 1].Focus();
-                _fields[i + 1].SelectAll();
-            }
+            _box.Text = Text;
+        }
+
+        private void Box_TextChanged(object sender, EventArgs e)
+        {
             OnTextChanged(e);
         }
     }
