@@ -139,6 +139,7 @@ namespace TelvoLor.Forms {
 			this.glControl1.Size = new System.Drawing.Size(1042, 568);
 			this.glControl1.TabIndex = 1;
 			this.glControl1.VSync = true;
+			this.glControl1.Load += new System.EventHandler(this.glControl1_Load);
 			this.glControl1.MouseLeave += new System.EventHandler(this.glControl1_MouseLeave);
 			this.glControl1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.glControl1_MouseMove);
 			this.glControl1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.glControl1_MouseDoubleClick);

@@ -140,6 +140,11 @@ namespace TelvoLor.Forms {
 			}
 		}
 
+		private void glControl1_Load(object sender, EventArgs e) {
+			if(_onControl1Load != null)
+				_onControl1Load(sender, e);
+		}
+
 		private void glControl1_MouseDown(object sender, MouseEventArgs e) {
 			if(leftPane.Contains(e.Location))
 				Control1.glControl_MouseDown(sender, e);
