@@ -1,7 +1,5 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
-using TelvoLor.ExceptionHandling;
 using TelvoLor.Forms;
 
 namespace TelvoLor
@@ -9,29 +7,26 @@ namespace TelvoLor
     static class Program
     {
         /// <summary>
-        /// Inserted between the configuration file's name and its extension (Settings.DefaultConfigPath).
+        /// Text put between the configuration file name and its extension; empty gives
+        /// CurrentSettings.ini beside the exe.
         /// </summary>
         public static string configuationFileNameExtension = "";
 
         /// <summary>
-        /// Set when an unhandled error ends the program; no more commands are queued then.
+        /// Set while the application shuts down; no command is queued then.
         /// </summary>
-        public static bool abortingApp = false;
+        public static bool abortingApp;
 
         /// <summary>
-        /// Runs the main window. The /L option is read by FrmSonarDisplay from the command line.
+        /// Runs the main window. FrmSonarDisplay reads the /L option from the command line.
         /// </summary>
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
-            {
-                abortingApp = true;
-                Error.HandleException_Exit(e.Exception);
-            };
             Application.Run(new FrmMain());
+            abortingApp = true;
         }
     }
 }
