@@ -3,10 +3,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Globalization;
 
-using TelvoLor.Input_Output;
 using TelvoLor.Objects;
-using TelvoLor.Converters;
-using TelvoLor.Validation;
 using TelvoLor.Communications;
 
 

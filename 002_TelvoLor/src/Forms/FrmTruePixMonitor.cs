@@ -11,6 +11,7 @@ using TelvoLor.Communications;
 using TelvoLor.Objects;
 
 using TruePixPing = TelvoLor.Objects.truepixPing;
+using ColorPalette = TelvoLor.Objects.ColorPalette;
 
 namespace TelvoLor.Forms
 {
