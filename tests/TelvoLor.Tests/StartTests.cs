@@ -1,0 +1,147 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using TelvoLor.Forms;
+using TelvoLor.Objects;
+using Xunit;
+
+namespace TelvoLor.Tests
+{
+	public class StartTests
+	{
+		// Writes the settings file the main window starts from: every endpoint on loopback, ports
+		// from 48000 up.
+		private static string WriteLoopbackSettings()
+		{
+			Settings settings = new Settings();
+			NetworkSettings net = new NetworkSettings();
+			net.Gui1_Port = 48000;
+			net.Gui2_Port = 48010;
+			net.Sonar1_Port = net.Sim1_Port = 48020;
+			net.Sonar2_Port = net.Sim2_Port = 48030;
+			net.Bathy1_Port = 48040;
+			net.Bathy2_Port = 48050;
+			net.Snippets1_Port = 48060;
+			net.Snippets2_Port = 48070;
+			net.WC1_Port = 48080;
+			net.WC2_Port = 48090;
+			settings.NetworkSettings = net;
+			settings.Save(settings.DefaultConfigPath, false);
+			return settings.DefaultConfigPath;
+		}
+
+		private static void Pump(int ms)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		private static void ClickMenu(FrmMain main, string name)
+		{
+			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
+				.Single(i => i.Name == name).PerformClick();
+			Pump(200);
+		}
+
+		private static T Shown<T>() where T : Form
+		{
+			return Application.OpenForms.OfType<T>().Single(f => f.Visible);
+		}
+
+		[Fact]
+		public void ClosingTheMainWindowSavesTheSettingsTheNextStartReads()
+		{
+			WriteLoopbackSettings();
+			FrmMain main = new FrmMain();
+			main.Show();
+			Pump(200);
+			main.Size = new Size(900, 640);
+			main.Settings.Sonar1.AutoRange = true;
+			main.Close();
+
+			using (FrmMain next = new FrmMain())
+			{
+				Assert.Equal(new Size(900, 640), next.Settings.ScreenSettings.WindowSize);
+				Assert.True(next.Settings.Sonar1.AutoRange);
+				Assert.Equal(48000, next.Settings.NetworkSettings.Gui1_Port);
+			}
+		}
+
+		[Fact]
+		public void MonitorsClosedThroughTheirCallbackReopenLoadedAndUnhookedFromTheDisplay()
+		{
+			WriteLoopbackSettings();
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				Pump(200);
+				FrmSonarDisplay display = main.Controls.OfType<FrmSonarDisplay>().Single();
+
+				ClickMenu(main, "menuSaturationMonitor");
+				FrmSaturationMonitor satmon = Shown<FrmSaturationMonitor>();
+				Assert.NotNull(display.UpdateSaturationMonitor);
+				satmon.Close();
+				Pump(200);
+				Assert.Null(display.UpdateSaturationMonitor);
+
+				ClickMenu(main, "menuTruePixMonitor");
+				FrmTruePixMonitor truepix = Shown<FrmTruePixMonitor>();
+				truepix.Close();
+				Pump(200);
+				ClickMenu(main, "menuTruePixMonitor");
+				FrmTruePixMonitor again = Shown<FrmTruePixMonitor>();
+				Assert.NotSame(truepix, again);
+				Assert.True(again.isLoaded);
+				again.Close();
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void RemoteWaterColumnCommandSwitchesThatHeadsOutput()
+		{
+			WriteLoopbackSettings();
+			using (FrmMain main = new FrmMain())
+			using (UdpClient remote = new UdpClient())
+			{
+				main.Show();
+				Pump(200);
+				Assert.False(main.Settings.Sonar2.WaterColumnOn);
+
+				byte[] cmd = new BinaryCommand(enumBinaryCommand.WaterColumn2EnableCommand, 1u).GetCmdPacket();
+				remote.Send(cmd, cmd.Length, new IPEndPoint(IPAddress.Loopback, 48000 + 7));
+				Pump(300);
+				Assert.True(main.Settings.Sonar2.WaterColumnOn);
+				Assert.False(main.Settings.Sonar1.WaterColumnOn);
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void FirmwareWindowExtractsTheFlasherAndDeletesItWhenClosed()
+		{
+			WriteLoopbackSettings();
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				Pump(200);
+				ClickMenu(main, "menuFirmwareUpdate");
+				Assert.True(new FileInfo("TelvoLor.Updater.exe").Length > 0);
+				Shown<FrmFirmwareUpdate>().Close();
+				Pump(200);
+				Assert.False(File.Exists("TelvoLor.Updater.exe"));
+				main.Close();
+			}
+		}
+	}
+}
