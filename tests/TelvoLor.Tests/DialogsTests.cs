@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using TelvoLor.Forms;
+using TelvoLor.Objects;
+using Xunit;
+
+namespace TelvoLor.Tests
+{
+	public class DialogsTests
+	{
+		// Starts the main window from a settings file with every endpoint on loopback, ports from
+		// 47800 up.
+		private static FrmMain StartMain()
+		{
+			Settings settings = new Settings();
+			NetworkSettings net = new NetworkSettings();
+			net.Gui1_Port = 47800;
+			net.Gui2_Port = 47810;
+			net.Sonar1_Port = net.Sim1_Port = 47820;
+			net.Sonar2_Port = net.Sim2_Port = 47830;
+			net.Bathy1_Port = 47840;
+			net.Bathy2_Port = 47850;
+			net.Snippets1_Port = 47860;
+			net.Snippets2_Port = 47870;
+			net.WC1_Port = 47880;
+			net.WC2_Port = 47890;
+			settings.NetworkSettings = net;
+			settings.Save(settings.DefaultConfigPath, false);
+			FrmMain main = new FrmMain();
+			main.Show();
+			Pump(200);
+			return main;
+		}
+
+		private static void Pump(int ms)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		private static void ClickMenu(FrmMain main, string name)
+		{
+			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
+				.Single(i => i.Name == name).PerformClick();
+			Pump(200);
+		}
+
+		private static T Shown<T>() where T : Form
+		{
+			return Application.OpenForms.OfType<T>().Single(f => f.Visible);
+		}
+
+		private static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).Single();
+		}
+
+		private static IEnumerable<Control> All(Control parent)
+		{
+			return parent.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+		}
+
+		// Clicks the button with this text on the next modal window that opens.
+		private static void AnswerNextDialog(string buttonText)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += (s, e) =>
+			{
+				Button button = Application.OpenForms.OfType<Form>().Where(f => f.Modal).SelectMany(All).OfType<Button>()
+					.FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
+				if (button != null)
+				{
+					timer.Stop();
+					button.PerformClick();
+				}
+			};
+			timer.Start();
+		}
+
+		// Whether a datagram that came in since the last call names the command.
+		private static bool Received(UdpClient head, string command)
+		{
+			bool seen = false;
+			IPEndPoint from = null;
+			while (head.Available > 0)
+			{
+				seen |= Encoding.ASCII.GetString(head.Receive(ref from)).Contains(command);
+			}
+			return seen;
+		}
+
+		[Fact]
+		public void DebugSettingsAreWrittenToDebugIniOnCloseAndReadBackOnOpen()
+		{
+			string ini = Path.Combine(Path.GetDirectoryName(typeof(FrmDebug).Assembly.Location), "Debug.ini");
+			File.Delete(ini);
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuDebugSettings");
+				FrmDebug debug = Shown<FrmDebug>();
+				Assert.False(debug.chkDebug_Option_FLS.Checked);
+				debug.chkDebug_Option_FLS.Checked = true;
+				debug.cmbDebug_ProjPartNum.Text = "15000013";
+				debug.Close();
+				Pump(200);
+				Assert.Contains("FLS=True", File.ReadAllLines(ini));
+
+				Globals.DebugSettings_Options_FLS = false;
+				ClickMenu(main, "menuDebugSettings");
+				debug = Shown<FrmDebug>();
+				Assert.True(debug.chkDebug_Option_FLS.Checked);
+				Assert.False(debug.chkDebug_Option_UHR.Checked);
+				Assert.Equal("15000013", debug.cmbDebug_ProjPartNum.Text);
+				Assert.True(Globals.DebugSettings_Options_FLS);
+				debug.Close();
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void RenameWindowRenamesTheSelectedModeAndClosesWithItsParent()
+		{
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuMultiModeSettings");
+				FrmMultiModeSettings multiMode = Shown<FrmMultiModeSettings>();
+				ComboBox mode = Find<ComboBox>(multiMode, "cmbMultiMode_ModeSelect");
+				mode.SelectedIndex = 2;
+				Button rename = Find<Button>(multiMode, "btnRenameMode");
+
+				rename.PerformClick();
+				FrmMultiModeSettingsRename window = Shown<FrmMultiModeSettingsRename>();
+				TextBox name = Find<TextBox>(window, "txtName");
+				Assert.Equal(main.Settings.MultiModeSettings.ModeName3, name.Text);
+				name.Text = "Pipeline survey";
+				Find<Button>(window, "btnRename").PerformClick();
+				Pump(100);
+				Assert.Equal("Pipeline survey", main.Settings.MultiModeSettings.ModeName3);
+				Assert.Equal("Pipeline survey", mode.Text);
+				Assert.False(window.Visible);
+
+				rename.PerformClick();
+				window = Shown<FrmMultiModeSettingsRename>();
+				multiMode.Close();
+				Pump(100);
+				Assert.False(window.Visible);
+				Assert.Empty(Application.OpenForms.OfType<FrmMultiModeSettingsRename>());
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void SlotControlsChangeTheirOwnSlotOfTheSelectedMode()
+		{
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuMultiModeSettings");
+				FrmMultiModeSettings multiMode = Shown<FrmMultiModeSettings>();
+				Find<ComboBox>(multiMode, "cmbMultiMode_ModeSelect").SelectedIndex = 1;
+				MatrixSettings head1 = main.Settings.MultiModeSettings.Custom2;
+				MatrixSettings head2 = main.Settings.MultiModeSettings.Custom2_Sonar2;
+				bool[] before1 = Enumerable.Range(0, 5).Select(i => head1.GetDisplaySlotSetting(i)).ToArray();
+				bool[] before2 = Enumerable.Range(0, 5).Select(i => head2.GetDisplaySlotSetting(i)).ToArray();
+
+				Find<CheckBox>(multiMode, "chkMultiMode_DisplaySlot3").Checked = !before1[3];
+				Find<CheckBox>(multiMode, "chkMultiMode2_DisplaySlot1").Checked = !before2[1];
+				for (int i = 0; i < 5; i++)
+				{
+					Assert.Equal(before1[i] != (i == 3), head1.GetDisplaySlotSetting(i));
+					Assert.Equal(before2[i] != (i == 1), head2.GetDisplaySlotSetting(i));
+				}
+
+				Find<ComboBox>(multiMode, "cmbMultiMode_NumSlots").SelectedIndex = 1;
+				Assert.Equal(3, head1.NumberSlots);
+				Assert.Equal(3, head2.NumberSlots);
+				Assert.True(Find<ComboBox>(multiMode, "cmbMultiMode_Gain2").Enabled);
+				Assert.False(Find<ComboBox>(multiMode, "cmbMultiMode_Gain3").Enabled);
+				Assert.False(Find<TextBox>(multiMode, "txtMultiMode2_Spreading4").Enabled);
+				multiMode.Close();
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void ConfirmedPresetOverwritesTheSelectedMode()
+		{
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuMultiModeSettings");
+				FrmMultiModeSettings multiMode = Shown<FrmMultiModeSettings>();
+				Find<ComboBox>(multiMode, "cmbMultiMode_ModeSelect").SelectedIndex = 0;
+				MatrixSettings head1 = main.Settings.MultiModeSettings.Custom1;
+				Assert.NotEqual(3, head1.NumberSlots);
+
+				Find<Button>(multiMode, "btnLoadPresets").PerformClick();
+				FrmMultiModeSettingsLoad load = Shown<FrmMultiModeSettingsLoad>();
+				ComboBox presets = Find<ComboBox>(load, "cmbPresets");
+				presets.Focus();
+				Pump(100);
+				presets.SelectedIndex = presets.Items.IndexOf("MultiSpectral (400-200)");
+				AnswerNextDialog("Yes");
+				Find<Button>(load, "btnLoad").PerformClick();
+				Pump(100);
+
+				Assert.False(load.Visible);
+				Assert.Equal(3, head1.NumberSlots);
+				Assert.Equal(MatrixSettings.GetGainPreset(presetMultiMode.MultiSpectral_400_200, 2, 1), head1.GetGainSetting(2));
+				Assert.Equal("3", Find<ComboBox>(multiMode, "cmbMultiMode_NumSlots").Text);
+				multiMode.Close();
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void TruePixPaletteListNamesThePaletteThatIsStored()
+		{
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuTruePixMonitor");
+				FrmTruePixMonitor truePix = Shown<FrmTruePixMonitor>();
+				ComboBox palette = Find<ComboBox>(truePix, "cmbTruePixPalette");
+				string[] names = { "Blue-Yellow Dim", "Black-White", "Blue-Yellow", "Copper-Black", "White-Black" };
+				enumColorPaletteSelect[] palettes = { enumColorPaletteSelect.BlueYellowDim, enumColorPaletteSelect.BlackWhite,
+					enumColorPaletteSelect.BlueYellow, enumColorPaletteSelect.Copper, enumColorPaletteSelect.WhiteBlack };
+				for (int i = palette.Items.Count - 1; i >= 0; i--)
+				{
+					palette.SelectedIndex = i;
+					enumColorPaletteSelect stored = main.Settings.Sonar1.TruePixSettings.TruePixColorPaletteEnum;
+					Assert.Equal(names[Array.IndexOf(palettes, stored)], palette.Text);
+				}
+				truePix.Close();
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void TransmitterUpdateSendsOnlyAfterTheWarningsOK()
+		{
+			using (UdpClient head = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 47822)))
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuFirmwareUpdate");
+				FrmFirmwareUpdate firmware = Shown<FrmFirmwareUpdate>();
+				Button update = Find<Button>(firmware, "btnXmitUpdate");
+				update.Enabled = true;
+				Received(head, "DOIT");
+
+				AnswerNextDialog("Cancel");
+				update.PerformClick();
+				Pump(300);
+				Assert.False(Received(head, "DOIT"));
+
+				AnswerNextDialog("OK");
+				update.PerformClick();
+				Pump(300);
+				Assert.True(Received(head, "DOIT"));
+				firmware.Close();
+				main.Close();
+			}
+		}
+	}
+}
