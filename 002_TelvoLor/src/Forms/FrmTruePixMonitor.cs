@@ -11,6 +11,7 @@ using TelvoLor.Communications;
 using TelvoLor.Objects;
 
 using TruePixPing = TelvoLor.Objects.truepixPing;
+using ColorPalette = TelvoLor.Objects.ColorPalette;
 
 namespace TelvoLor.Forms
 {
@@ -1524,9 +1525,9 @@ namespace TelvoLor.Forms
 			this.cmbTruePixPalette.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbTruePixPalette.FormattingEnabled = true;
 			this.cmbTruePixPalette.Items.AddRange(new object[] {
+            "Blue-Yellow Dim",
             "Black-White",
             "Blue-Yellow",
-            "Blue-Yellow Dim",
             "Copper-Black",
             "White-Black"});
 			this.cmbTruePixPalette.Location = new System.Drawing.Point(243, 17);
