@@ -137,9 +137,9 @@ namespace SonarHead
 
 		/// <summary>
 		/// Echo level in dB of counts (96 dB = full scale) from range r at angle phi from vertical:
-		/// source level, two-way spreading and absorption (0.25 dB/km per kHz), a seafloor that
-		/// scatters less away from vertical, pulse energy, gain and the commanded spreading and
-		/// absorption gains.
+		/// source level, spreading (20 log r left after the head's own fixed gain), two-way
+		/// absorption (0.25 dB/km per kHz), a seafloor that scatters less away from vertical, pulse
+		/// energy, gain and the commanded spreading and absorption gains.
 		/// </summary>
 		double EchoLevel(double r, double phi)
 		{
@@ -150,7 +150,7 @@ namespace SonarHead
 			{
 				return -100;
 			}
-			return _Power - 40 * Math.Log10(r) - 2 * alpha * r / 1000 + scatter + 10 * Math.Log10(_Pulse / 50e-6) + rxGain - 135;
+			return _Power - 20 * Math.Log10(r) - 2 * alpha * r / 1000 + scatter + 10 * Math.Log10(_Pulse / 50e-6) + rxGain - 121;
 		}
 
 		static double Amplitude(double level)
@@ -310,7 +310,8 @@ namespace SonarHead
 					level = Math.Max(level, EchoLevel(r, phi) + 20 * Math.Log10(texture));
 				}
 			}
-			return (int)Amplitude(level);
+			// TruePix carries raw sample magnitudes, 30 dB above the bathy intensities.
+			return (int)Amplitude(level + 30);
 		}
 	}
 }

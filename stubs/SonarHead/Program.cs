@@ -20,7 +20,7 @@ namespace SonarHead
 	public static class Program
 	{
 		static readonly List<Device> _Devices = new List<Device>();
-		static IPAddress _BroadcastIP = IPAddress.Parse("127.0.0.3");
+		static IPAddress _BroadcastIP = IPAddress.Parse("127.255.255.255");
 		static int _DiscoveryPort = 53810;
 		static int _InsControlPort = 5801;
 		static int _InsReportPort = 5600;
@@ -117,12 +117,12 @@ namespace SonarHead
 			d.Serial = (kind == "head" ? "10000" : kind == "sim" ? "30000" : "80000") + n;
 			d.Part = kind == "head" ? "15000001" : kind == "sim" ? "15000005" : "15000010";
 			d.Model = kind == "head" ? "2024" : kind == "sim" ? "1003" : "1008";
-			d.Port = kind == "head" ? 65500 : 5001;
+			d.Port = kind == "head" ? 65500 : 65520;
 			d.IP = previous != null ? previous.IP : IPAddress.Parse("127.0.0.2");
 			d.GuiIP = previous != null ? previous.GuiIP : IPAddress.Loopback;
 			d.GuiPort = previous != null ? previous.GuiPort : 65400;
 			d.SnippetsIP = previous != null ? previous.SnippetsIP : IPAddress.Loopback;
-			d.SnippetsPort = previous != null ? previous.SnippetsPort : 5001;
+			d.SnippetsPort = previous != null ? previous.SnippetsPort : 65440;
 			d.Depth = previous != null ? previous.Depth : 30;
 			d.InsAddress = d.IP.GetAddressBytes();
 			d.InsMask = new byte[] { 255, 255, 255, 0 };
