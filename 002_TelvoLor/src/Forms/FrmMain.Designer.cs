@@ -212,6 +212,10 @@ namespace TelvoLor.Forms {
 			// 
 			this.toolStripCmbGatesMode.Name = "toolStripCmbGatesMode";
 			this.toolStripCmbGatesMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.toolStripCmbGatesMode.Items.AddRange(new object[] {
+				"Manual",
+				"GateTrac Depth",
+				"GateTrac Depth+Slope"});
 			this.toolStripCmbGatesMode.SelectedIndexChanged += new System.EventHandler(this.toolStripCmbGatesMode_SelectedIndexChanged);
 			// 
 			// toolStripLblGateWidth
@@ -231,12 +235,26 @@ namespace TelvoLor.Forms {
 			// 
 			this.toolStripCmbUnits.Name = "toolStripCmbUnits";
 			this.toolStripCmbUnits.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.toolStripCmbUnits.Items.AddRange(new object[] {
+				"Meters",
+				"Feet"});
 			this.toolStripCmbUnits.SelectedIndexChanged += new System.EventHandler(this.toolStripCmbUnits_SelectedIndexChanged);
 			// 
 			// toolStripCmbPalette
 			// 
 			this.toolStripCmbPalette.Name = "toolStripCmbPalette";
 			this.toolStripCmbPalette.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.toolStripCmbPalette.Items.AddRange(new object[] {
+				"Blue-Yellow",
+				"Blue-Yellow Dim",
+				"Black-White",
+				"White-Black",
+				"Bone",
+				"Copper",
+				"Sepia",
+				"Hot",
+				"Jet",
+				"Yellow-Blue"});
 			this.toolStripCmbPalette.SelectedIndexChanged += new System.EventHandler(this.toolStripCmbPalette_SelectedIndexChanged);
 			// 
 			// statusStrip

@@ -44,10 +44,6 @@ namespace TelvoLor.Forms {
 			Controls.Add(_frmSonarDisplay);
 			_frmSonarDisplay.BringToFront();
 
-			toolStripCmbGatesMode.Items.AddRange(new object[] { "Manual", "GateTrac Depth", "GateTrac Depth+Slope" });
-			toolStripCmbUnits.Items.AddRange(new object[] { "Meters", "Feet" });
-			for(enumColorPaletteSelect p = 0; p < enumColorPaletteSelect.None; p++)
-				toolStripCmbPalette.Items.Add(p.ToString());
 		}
 
 		private void FrmMain_Load(object sender, EventArgs e) {
@@ -109,8 +105,8 @@ namespace TelvoLor.Forms {
 			toolStripCmbPalette.SelectedIndex = (int)Settings.Sonar1.AcousticImagingColorPaletteEnum;
 
 			bool bDualMode = Settings.Sonar1.DualHeadModeEnabled();
-			menuSaturationMonitor2.Visible = bDualMode;
-			menuTruePixMonitor2.Visible = bDualMode;
+			menuSaturationMonitor2.Available = bDualMode;
+			menuTruePixMonitor2.Available = bDualMode;
 		}
 
 		/// <summary>
@@ -145,7 +141,7 @@ namespace TelvoLor.Forms {
 		public void FrmMain_KeyDown(object sender, KeyEventArgs e) {
 			foreach(ToolStripMenuItem menu in menuStrip.Items)
 				foreach(ToolStripItem item in menu.DropDownItems)
-					if(item is ToolStripMenuItem mi && mi.ShortcutKeys == e.KeyData && mi.Enabled && mi.Visible) {
+					if(item is ToolStripMenuItem mi && mi.ShortcutKeys == e.KeyData && mi.Enabled && mi.Available) {
 						mi.PerformClick();
 						e.Handled = true;
 						return;
