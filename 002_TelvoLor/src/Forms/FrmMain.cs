@@ -93,9 +93,11 @@ namespace TelvoLor.Forms {
 		}
 
 		/// <summary>
-		/// Shows the settings in the tool-strip items; head 2's monitors are offered in dual-head mode.
+		/// Shows the settings in the tool-strip items; Robo is offered where it is built in, head 2's
+		/// monitors in dual-head mode.
 		/// </summary>
 		public void SetupToolStripItems() {
+			toolStripChbRobo.Available = Globals.RoboSettingsEnabled;
 			toolStripChbAutoRange.Checked = Settings.Sonar1.AutoRange;
 			toolStripChbGatesOn.Checked = Settings.Sonar1.GatesOn;
 			toolStripCmbGatesMode.SelectedIndex = Settings.Sonar1.GatesMode;
