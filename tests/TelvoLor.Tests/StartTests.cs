@@ -15,25 +15,23 @@ namespace TelvoLor.Tests
 {
 	public class StartTests
 	{
-		// Writes the settings file the main window starts from: every endpoint on loopback, ports
-		// from 48000 up.
-		private static string WriteLoopbackSettings()
+		// Writes the settings file the main window starts from: every endpoint on loopback, on ports
+		// from basePort to basePort + 19, so each test's receivers are its own.
+		private static void WriteLoopbackSettings(int basePort)
 		{
 			Settings settings = new Settings();
 			NetworkSettings net = new NetworkSettings();
-			net.Gui1_Port = 48000;
-			net.Gui2_Port = 48010;
-			net.Sonar1_Port = net.Sim1_Port = 48020;
-			net.Sonar2_Port = net.Sim2_Port = 48030;
-			net.Bathy1_Port = 48040;
-			net.Bathy2_Port = 48050;
-			net.Snippets1_Port = 48060;
-			net.Snippets2_Port = 48070;
-			net.WC1_Port = 48080;
-			net.WC2_Port = 48090;
+			net.Gui1_Port = basePort;
+			net.Gui2_Port = basePort + 10;
+			net.Snippets1_Port = basePort + 4;
+			net.Snippets2_Port = basePort + 14;
+			net.Bathy1_Port = basePort + 8;
+			net.Bathy2_Port = basePort + 9;
+			net.WC1_Port = basePort + 18;
+			net.WC2_Port = basePort + 19;
+			net.Sonar1_Port = net.Sim1_Port = net.Sonar2_Port = net.Sim2_Port = basePort + 16;
 			settings.NetworkSettings = net;
 			settings.Save(settings.DefaultConfigPath, false);
-			return settings.DefaultConfigPath;
 		}
 
 		private static void Pump(int ms)
@@ -61,7 +59,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void ClosingTheMainWindowSavesTheSettingsTheNextStartReads()
 		{
-			WriteLoopbackSettings();
+			WriteLoopbackSettings(48000);
 			FrmMain main = new FrmMain();
 			main.Show();
 			Pump(200);
@@ -80,7 +78,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void MonitorsClosedThroughTheirCallbackReopenLoadedAndUnhookedFromTheDisplay()
 		{
-			WriteLoopbackSettings();
+			WriteLoopbackSettings(48020);
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
@@ -110,7 +108,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void RemoteWaterColumnCommandSwitchesThatHeadsOutput()
 		{
-			WriteLoopbackSettings();
+			WriteLoopbackSettings(48040);
 			using (FrmMain main = new FrmMain())
 			using (UdpClient remote = new UdpClient())
 			{
@@ -119,7 +117,7 @@ namespace TelvoLor.Tests
 				Assert.False(main.Settings.Sonar2.WaterColumnOn);
 
 				byte[] cmd = new BinaryCommand(enumBinaryCommand.WaterColumn2EnableCommand, 1u).GetCmdPacket();
-				remote.Send(cmd, cmd.Length, new IPEndPoint(IPAddress.Loopback, 48000 + 7));
+				remote.Send(cmd, cmd.Length, new IPEndPoint(IPAddress.Loopback, 48040 + 7));
 				Pump(300);
 				Assert.True(main.Settings.Sonar2.WaterColumnOn);
 				Assert.False(main.Settings.Sonar1.WaterColumnOn);
@@ -130,7 +128,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void FirmwareWindowExtractsTheFlasherAndDeletesItWhenClosed()
 		{
-			WriteLoopbackSettings();
+			WriteLoopbackSettings(48060);
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
