@@ -43,7 +43,6 @@ namespace TelvoLor.Forms {
 			_frmSonarDisplay.Dock = DockStyle.Fill;
 			Controls.Add(_frmSonarDisplay);
 			_frmSonarDisplay.BringToFront();
-
 		}
 
 		private void FrmMain_Load(object sender, EventArgs e) {
