@@ -39,7 +39,7 @@ namespace TelvoLor.Tests
 			return new Wire().Str(id, 2).U16(4 + body.Length).Bytes(body);
 		}
 
-		static byte[] BathyDatagram(bool withQ0, string extraSection)
+		internal static byte[] BathyDatagram(bool withQ0, string extraSection)
 		{
 			int n = RangeCounts.Length;
 			Wire r0 = new Wire().F32(0.0001f), i1 = new Wire().F32(0.5f);

@@ -28,7 +28,8 @@ namespace TelvoLor.Forms {
 
 		private Point _clientLoc;
 		private Size _clientSize = new Size(1, 1);
-		private double _left, _right, _bottom, _top;	//world extents of the sub-viewport, metres
+		private Rectangle _viewRect = new Rectangle(0, 0, 1, 1);	//sub-viewport last drawn, control pixels
+		private double _left, _right, _bottom, _top;	//its world extents, metres
 
 		private readonly object _lockPkt = new object();
 		private BinaryBathyPacket _pktReceived;		//newest ping, not yet drawn
@@ -332,8 +333,9 @@ namespace TelvoLor.Forms {
 		/// the other axis grows with the sub-viewport's aspect ratio.
 		/// </summary>
 		private void SetupViewport(double range) {
-			GL.Viewport(_clientLoc.X, _glControl.ClientSize.Height - _clientLoc.Y - _clientSize.Height, _clientSize.Width, _clientSize.Height);
-			double aspect = (double)_clientSize.Width / _clientSize.Height;
+			_viewRect = new Rectangle(_clientLoc, _clientSize);
+			GL.Viewport(_viewRect.X, _glControl.ClientSize.Height - _viewRect.Bottom, _viewRect.Width, _viewRect.Height);
+			double aspect = (double)_viewRect.Width / _viewRect.Height;
 			_top = 0.05 * range;
 			if(aspect > 2.1 / 1.1) {
 				_bottom = -1.05 * range;
@@ -379,7 +381,7 @@ namespace TelvoLor.Forms {
 			}
 			double step = GridStep(ToDisplayUnits(range) / 5);
 			double stepMeters = UnitsMeters() ? step : step * Globals.fFeet2Meters;
-			double textSize = 10.0 * (_right - _left) / _clientSize.Width;
+			double textSize = 10.0 * (_right - _left) / _viewRect.Width;
 			Color grid = RealColor(ds.Grid);
 
 			GL.Color3(grid);
@@ -399,11 +401,11 @@ namespace TelvoLor.Forms {
 			GL.End();
 
 			for(double r = stepMeters; r < range * 1.0001; r += stepMeters)
-				StrokePrint.PrintStrokes(FormatUnits(r, "0.##"), r * Math.Sin(a1) + textSize, -r * Math.Cos(a1), textSize, ds.Axis, true, true);
+				StrokePrint.PrintStrokes(FormatUnits(r, "0.##"), r * Math.Sin(a1) + textSize, -r * Math.Cos(a1), textSize, grid, true, true);
 			for(double d = stepMeters; ds.Horz_ShowAxis && d < -_bottom; d += stepMeters)
-				StrokePrint.PrintStrokes(FormatUnits(d, "0.##"), _left + textSize, -d + textSize / 2, textSize, ds.Axis, true, true);
+				StrokePrint.PrintStrokes(FormatUnits(d, "0.##"), _left + textSize, -d + textSize / 2, textSize, grid, true, true);
 			for(double x = -Math.Floor(_right / stepMeters) * stepMeters; ds.Vert_ShowAxis && x < _right; x += stepMeters)
-				StrokePrint.PrintStrokes(FormatUnits(x, "0.##"), x, _top - 1.5 * textSize, textSize, ds.Axis, true, true);
+				StrokePrint.PrintStrokes(FormatUnits(x, "0.##"), x, _top - 1.5 * textSize, textSize, grid, true, true);
 
 			GL.Color3(RealColor(ds.Outline));
 			DrawArc(range, a0, a1);
@@ -447,7 +449,7 @@ namespace TelvoLor.Forms {
 
 		/// <summary>
 		/// Each detection (range &gt; 0, quality bits 0-1 set) at its beam angle less the head tilt,
-		/// coloured by the dot colour setting.
+		/// coloured by the dot colour setting (mono: the all-dots colour, the UHD one in UHD sampling).
 		/// </summary>
 		private void DrawSoundings(simpleBathy ping) {
 			if(ping == null)
@@ -469,7 +471,7 @@ namespace TelvoLor.Forms {
 						GL.Color3(AI_Palette.GetPaletteColorComponent(idx, 0), AI_Palette.GetPaletteColorComponent(idx, 1), AI_Palette.GetPaletteColorComponent(idx, 2));
 						break;
 					default:
-						GL.Color3(ds.Dot);
+						GL.Color3(RealColor(_Sonar.BottomSamplingEnum == enumBottomSamplingIdx.BS_UltraHighDensity ? ds.DotsUHD : ds.DotsAll));
 						break;
 				}
 				double a = ping.detect_angle[i] - ping.headtilt;
@@ -514,7 +516,7 @@ namespace TelvoLor.Forms {
 				_measY1 = y;
 				ComputeMeasurementInfo();
 			}
-			_Parent.CursorMousePositionInfo = String.Format(_nfi_cc, "X: {0}  Z: {1}  R: {2}  A: {3:0.0} deg",
+			_Parent.CursorMousePositionInfo = String.Format(_nfi_cc, "X: {0}  Z: {1}  R: {2}  A: {3:0.0}°",
 				FormatUnits(x), FormatUnits(-y), FormatUnits(Math.Sqrt(x * x + y * y)), Globals.Rad2Deg * Math.Atan2(x, -y));
 			UpdateStatusLabels();
 			SetRedrawFlag(true);
@@ -586,11 +588,11 @@ namespace TelvoLor.Forms {
 		}
 
 		/// <summary>
-		/// Control pixel to world metres in this sub-viewport; with Ctrl held, the nearest sounding.
+		/// Control pixel to world metres as last drawn; with Ctrl held, the nearest sounding.
 		/// </summary>
 		private void CursorToWorld(Point p, out double x, out double y) {
-			x = _left + (_right - _left) * (p.X - _clientLoc.X) / _clientSize.Width;
-			y = _top - (_top - _bottom) * (p.Y - _clientLoc.Y) / _clientSize.Height;
+			x = _left + (_right - _left) * (p.X - _viewRect.X) / _viewRect.Width;
+			y = _top - (_top - _bottom) * (p.Y - _viewRect.Y) / _viewRect.Height;
 			simpleBathy ping = _pktDraw == null ? null : _pktDraw.pktBinaryBathy;
 			if(!_bCtrlDown || ping == null)
 				return;

@@ -1,0 +1,204 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using TelvoLor.Forms;
+using TelvoLor.Objects;
+using Xunit;
+
+namespace TelvoLor.Tests
+{
+	public class DisplayTests
+	{
+		/// <summary>
+		/// The main window with its sonar display, receiving bathy on loopback port guiPort (each
+		/// test its own, from 47900 up). Disposed without closing, so the settings file is not written.
+		/// </summary>
+		private sealed class Display : IDisposable
+		{
+			public readonly FrmMain Main = new FrmMain();
+			public readonly FrmSonarDisplay Form;
+			private readonly UdpClient _udp = new UdpClient();
+			private readonly int _port;
+
+			public Display(int guiPort, string logFile)
+			{
+				_port = guiPort;
+				NetworkSettings net = new NetworkSettings();
+				net.Gui1_Port = guiPort;
+				net.Gui2_Port = guiPort + 10;
+				net.Sonar1_Port = net.Sonar2_Port = net.Sim1_Port = net.Sim2_Port = 47990;
+				Main.Settings.NetworkSettings = net;
+				Form = Main.Controls.OfType<FrmSonarDisplay>().Single();
+				if (logFile != null)
+				{
+					// what the /L <file> start option sets
+					typeof(FrmSonarDisplay).GetField("_filenameAutoCmds", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, logFile);
+					Form._loggingAutoCmds = true;
+				}
+				Main.Show();
+				Pump(1000);
+			}
+
+			public void Send(byte[] datagram)
+			{
+				_udp.Send(datagram, datagram.Length, "127.0.0.1", _port);
+			}
+
+			public void Dispose()
+			{
+				Form.RedrawTimer_Stop();
+				Form.ResendTimer_Stop();
+				Form.Closing();
+				Main.Settings.Sonar1.CloseReceive();
+				Main.Settings.Sonar1.AcousticImage.Stop();
+				Main.Dispose();
+				_udp.Close();
+			}
+		}
+
+		private static void Pump(int ms)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		private static bool PumpUntil(Func<bool> done)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (!done() && sw.ElapsedMilliseconds < 5000)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			return done();
+		}
+
+		/// <summary>The objects tests' bathy datagram with another ping number and sound speed.</summary>
+		private static byte[] Ping(uint number, float velocity)
+		{
+			byte[] datagram = ObjectsTests.BathyDatagram(true, null);
+			Put(datagram, 12 + 36, number);
+			Put(datagram, 12 + 44, BitConverter.ToUInt32(BitConverter.GetBytes(velocity), 0));
+			return datagram;
+		}
+
+		private static void Put(byte[] b, int offset, uint v)
+		{
+			b[offset] = (byte)(v >> 24);
+			b[offset + 1] = (byte)(v >> 16);
+			b[offset + 2] = (byte)(v >> 8);
+			b[offset + 3] = (byte)v;
+		}
+
+		private static string Depth(byte[] datagram)
+		{
+			BinaryBathyPacket packet = new BinaryBathyPacket();
+			packet.Initialize(datagram, 0, datagram.Length);
+			return "D: " + packet.pktBinaryBathy.computedDepth.ToString("0.0") + " m";
+		}
+
+		[Fact]
+		public void PingFromTheHeadFillsTheSingleDisplaysLabels()
+		{
+			using (Display display = new Display(47900, null))
+			{
+				byte[] ping = Ping(7, 1500);
+				display.Send(ping);
+
+				Assert.True(PumpUntil(() => display.Form.lblDepth2.Text == Depth(ping)), display.Form.lblDepth2.Text);
+				Assert.Equal("W: 115 deg", display.Form.lblWidth2.Text);
+				Assert.Equal("PR: 10 Hz", display.Form.lblPingRate2.Text);
+				Assert.Equal("c: 1500 m/s", display.Form.lblSoundVelocity2.Text);
+				Assert.Equal("f: 400 kHz", display.Form.lblFreq2.Text);
+			}
+		}
+
+		[Fact]
+		public void FrozenDisplayKeepsItsPingUntilReleased()
+		{
+			using (Display display = new Display(47920, null))
+			{
+				display.Send(Ping(1, 1500));
+				Assert.True(PumpUntil(() => display.Form.lblSoundVelocity2.Text == "c: 1500 m/s"));
+
+				display.Form.FreezeDisplays(true);
+				display.Send(Ping(2, 1000));
+				Pump(500);
+				Assert.Equal("c: 1500 m/s", display.Form.lblSoundVelocity2.Text);
+
+				display.Form.FreezeDisplays(false);
+				display.Send(Ping(3, 1000));
+				Assert.True(PumpUntil(() => display.Form.lblSoundVelocity2.Text == "c: 1000 m/s"), display.Form.lblSoundVelocity2.Text);
+			}
+		}
+
+		[Fact]
+		public void LogOptionWritesOneCsvLinePerPing()
+		{
+			string log = Path.Combine(Path.GetTempPath(), "DisplayTests_" + Guid.NewGuid().ToString("N") + ".csv");
+			try
+			{
+				using (Display display = new Display(47940, log))
+				{
+					for (uint n = 1; n <= 3; n++)
+						display.Send(Ping(n, 1500 + n));
+					// the third ping on screen: all three were queued for the log before it
+					Assert.True(PumpUntil(() => display.Form.lblSoundVelocity2.Text == "c: 1503 m/s"), display.Form.lblSoundVelocity2.Text);
+				}
+				string[] lines = File.ReadAllLines(log);
+				Assert.Equal(4, lines.Length);
+				Assert.StartsWith("time(hh:mm:ss.sss), pingnum,", lines[0]);
+				for (int i = 1; i <= 3; i++)
+				{
+					string[] fields = lines[i].Split(',');
+					// time, ping, range, power, gain, gate min, gate max, gate slope of that ping
+					Assert.Equal(new[] { i.ToString(), "50", "200", "10", "0", "0", "0.0" }, fields.Skip(1).ToArray());
+				}
+			}
+			finally
+			{
+				File.Delete(log);
+			}
+		}
+
+		[Fact]
+		public void DragDrawsAMeasurementOfTheDraggedDistance()
+		{
+			using (Display display = new Display(47960, null))
+			{
+				Control gl = display.Form.spltHorizontal.Panel1.Controls[0];
+				MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+				MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
+				MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
+				Size area = gl.ClientSize;
+				int x = area.Width / 2, y0 = area.Height / 4, y1 = area.Height * 3 / 4;
+
+				down.Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y0, 0) });
+				move.Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.Left, 0, x, y1, 0) });
+				up.Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y1, 0) });
+
+				// the set range fills the height (1.1 ranges) or the width (2.1 ranges), whichever is tighter
+				double range = display.Main.Settings.Sonar1.Range.Value;
+				double metresPerPixel = Math.Max(1.1 * range / area.Height, 2.1 * range / area.Width);
+				Match m = Regex.Match(display.Form.MeasurementInfo ?? "", @"^L: ([\d.,]+) m  dX: ([-\d.,]+) m  dZ: ([-\d.,]+) m");
+				Assert.True(m.Success, display.Form.MeasurementInfo);
+				Assert.Equal((y1 - y0) * metresPerPixel, double.Parse(m.Groups[1].Value), 1);
+				Assert.Equal(0, double.Parse(m.Groups[2].Value), 2);
+				Assert.Equal((y1 - y0) * metresPerPixel, double.Parse(m.Groups[3].Value), 1);
+				Assert.True(display.Form.bMeasurementLineDrawn);
+				Assert.Equal(display.Form.MeasurementInfo, display.Main.toolStripStatusLabel_Ruler.Text);
+			}
+		}
+	}
+}
