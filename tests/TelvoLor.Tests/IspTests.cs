@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using TelvoLor.Controls;
+using TelvoLor.Objects;
+using Xunit;
+
+namespace TelvoLor.Tests
+{
+	public class IspTests
+	{
+		// Raises a control's own mouse events, as Windows Forms does for the pointer.
+		private static void Raise(Control control, string onEvent, EventArgs e)
+		{
+			typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+		}
+
+		private static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		private static ISP_Monitor NewMonitor(ISP_DisplaySettings display)
+		{
+			ISP isp = new ISP();
+			isp.Initialize();
+			display.Initialize();
+			ISP_Monitor monitor = new ISP_Monitor();
+			monitor.InitializeSettings(isp, display);
+			return monitor;
+		}
+
+		[Fact]
+		public void MonitorButtonStepsTheValueShowsItAndNotifiesTheHost()
+		{
+			ISP_DisplaySettings display = new ISP_DisplaySettings();
+			using (ISP_Monitor monitor = NewMonitor(display))
+			{
+				List<object> notified = new List<object>();
+				monitor.notifyISPSettingsWithArgs_fromISPMonitorChanges = (s, e) => notified.Add(s);
+				float before = display.TVG.Value;
+
+				ButtonEx btnTVG = Find<ButtonEx>(monitor, "btnTVG");
+				Raise(btnTVG, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+				Raise(btnTVG, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+
+				Assert.Equal(before + 1, display.TVG.Value);
+				Assert.Equal(display.TVG.DisplayText, Find<Label>(monitor, "lblTVG").Text);
+				Assert.Equal(new object[] { display.TVG }, notified.ToArray());
+			}
+		}
+
+		[Fact]
+		public void EchoPlotHoverShowsTheDepthAtTheCursor()
+		{
+			ISP_DisplaySettings display = new ISP_DisplaySettings();
+			using (Form form = new Form())
+			using (ISP_Monitor monitor = NewMonitor(display))
+			{
+				display.Depth_Max.Set(40);
+				display.Depth_Min.Set(0);
+				monitor.Dock = DockStyle.Fill;
+				form.ClientSize = monitor.Size;
+				form.Controls.Add(monitor);
+				form.Show();
+				Application.DoEvents();
+
+				// The GL control inside the echo plot gets the pointer; a quarter of the height
+				// down is a quarter of the depth range.
+				ISP_EchoPlot plot = Find<ISP_EchoPlot>(monitor, "glControl_ISP_EchoPlot");
+				Control gl = plot.Controls[0];
+				ToolStripItem depth = Find<StatusStrip>(monitor, "statusStrip_Depth").Items["toolStripStatusLabel_Depth"];
+				Raise(gl, "OnMouseEnter", EventArgs.Empty);
+				Raise(gl, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 30, plot.Height / 4, 0));
+				monitor.DoRedraws();
+				Assert.Equal(((float)Math.Round(40f * (plot.Height / 4) / plot.Height, 2)).ToString() + " m", depth.Text);
+
+				Raise(gl, "OnMouseLeave", EventArgs.Empty);
+				monitor.DoRedraws();
+				Assert.Equal("off the plot", depth.Text);
+			}
+		}
+	}
+}
