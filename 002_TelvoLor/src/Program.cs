@@ -1,3 +1,7 @@
+using System;
+using System.Windows.Forms;
+using TelvoLor.Forms;
+
 namespace TelvoLor
 {
     static class Program
@@ -12,5 +16,17 @@ namespace TelvoLor
         /// Set while the application shuts down; no command is queued then.
         /// </summary>
         public static bool abortingApp;
+
+        /// <summary>
+        /// Runs the main window. FrmSonarDisplay reads the /L option from the command line.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FrmMain());
+            abortingApp = true;
+        }
     }
 }
