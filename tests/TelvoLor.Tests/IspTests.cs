@@ -1,13 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using TelvoLor.Controls;
+using TelvoLor.Forms;
 using TelvoLor.Objects;
 using Xunit;
 
 namespace TelvoLor.Tests
 {
+	// The main window's tests share its settings file, so they run one after another.
+	[Collection("Main window")]
 	public class IspTests
 	{
 		// Raises a control's own mouse events, as Windows Forms does for the pointer.
@@ -79,6 +86,65 @@ namespace TelvoLor.Tests
 				Raise(gl, "OnMouseLeave", EventArgs.Empty);
 				monitor.DoRedraws();
 				Assert.Equal("off the plot", depth.Text);
+			}
+		}
+
+		[Fact]
+		public void MainWindowOpensTheMonitorWhenTheIspIsOnAndSavesWhatItsButtonsChange()
+		{
+			Settings settings = new Settings();
+			NetworkSettings net = new NetworkSettings();
+			net.Gui1_Port = 48100;
+			net.Gui2_Port = 48110;
+			net.Sonar1_Port = net.Sim1_Port = 48120;
+			net.Sonar2_Port = net.Sim2_Port = 48130;
+			settings.NetworkSettings = net;
+			settings.ScreenSettings.WindowLocation_ISP_Monitor = new Point(40, 50);
+			settings.Save(settings.DefaultConfigPath, false);
+
+			Globals.ISP_Enabled = true;
+			try
+			{
+				using (FrmMain main = new FrmMain())
+				{
+					main.Show();
+					Application.DoEvents();
+					ToolStripMenuItem monitors = (ToolStripMenuItem)main.MainMenuStrip.Items["menuMonitors"];
+					ToolStripItem item = monitors.DropDownItems["menuISP_Monitor"];
+
+					// The Debug window's ISP switch still off: not offered.
+					Globals.DebugSettings_ISP_IsPresent = false;
+					monitors.ShowDropDown();
+					Assert.False(item.Available);
+					monitors.HideDropDown();
+
+					Globals.DebugSettings_ISP_IsPresent = true;
+					monitors.ShowDropDown();
+					Assert.True(item.Available);
+					item.PerformClick();
+					Application.DoEvents();
+
+					ISP_Monitor monitor = Application.OpenForms.OfType<Form>().SelectMany(f => f.Controls.OfType<ISP_Monitor>()).Single();
+					Assert.Equal(new Point(40, 50), monitor.FindForm().Location);
+					float before = main.Settings.ISP_DisplaySettings.Depth_Max.Value;
+					ButtonEx btnDepthMax = Find<ButtonEx>(monitor, "btnDepthMax");
+					Raise(btnDepthMax, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+					Raise(btnDepthMax, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+					Assert.Equal(before + 1, main.Settings.ISP_DisplaySettings.Depth_Max.Value);
+
+					using (Stream file = File.OpenRead(main.Settings.DefaultConfigPath))
+					{
+						Settings saved = (Settings)new XmlSerializer(typeof(Settings)).Deserialize(file);
+						Assert.Equal(before + 1, saved.ISP_DisplaySettings.Depth_Max.SettingsOnly_Value);
+					}
+					monitor.FindForm().Close();
+					main.Close();
+				}
+			}
+			finally
+			{
+				Globals.ISP_Enabled = false;
+				Globals.DebugSettings_ISP_IsPresent = false;
 			}
 		}
 	}

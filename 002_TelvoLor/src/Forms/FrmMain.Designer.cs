@@ -28,6 +28,7 @@ namespace TelvoLor.Forms {
 			this.menuSaturationMonitor2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuTruePixMonitor = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuTruePixMonitor2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.menuISP_Monitor = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuView = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuFreeze = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuClearMeasurement = new System.Windows.Forms.ToolStripMenuItem();
@@ -120,9 +121,11 @@ namespace TelvoLor.Forms {
 				this.menuSaturationMonitor,
 				this.menuSaturationMonitor2,
 				this.menuTruePixMonitor,
-				this.menuTruePixMonitor2});
+				this.menuTruePixMonitor2,
+				this.menuISP_Monitor});
 			this.menuMonitors.Name = "menuMonitors";
 			this.menuMonitors.Text = "Monitors";
+			this.menuMonitors.DropDownOpening += new System.EventHandler(this.menuMonitors_DropDownOpening);
 			// 
 			// menuSaturationMonitor
 			// 
@@ -147,6 +150,13 @@ namespace TelvoLor.Forms {
 			this.menuTruePixMonitor2.Name = "menuTruePixMonitor2";
 			this.menuTruePixMonitor2.Text = "TruePix Monitor Head #2";
 			this.menuTruePixMonitor2.Click += new System.EventHandler(this.menuTruePixMonitor2_Click);
+			// 
+			// menuISP_Monitor
+			// 
+			this.menuISP_Monitor.Name = "menuISP_Monitor";
+			this.menuISP_Monitor.Text = "ISP Monitor";
+			this.menuISP_Monitor.Visible = false;
+			this.menuISP_Monitor.Click += new System.EventHandler(this.menuISP_Monitor_Click);
 			// 
 			// menuView
 			// 
@@ -308,6 +318,7 @@ namespace TelvoLor.Forms {
 		private System.Windows.Forms.ToolStripMenuItem menuSaturationMonitor2;
 		private System.Windows.Forms.ToolStripMenuItem menuTruePixMonitor;
 		private System.Windows.Forms.ToolStripMenuItem menuTruePixMonitor2;
+		private System.Windows.Forms.ToolStripMenuItem menuISP_Monitor;
 		private System.Windows.Forms.ToolStripMenuItem menuView;
 		private System.Windows.Forms.ToolStripMenuItem menuFreeze;
 		private System.Windows.Forms.ToolStripMenuItem menuClearMeasurement;

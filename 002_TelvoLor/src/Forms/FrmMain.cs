@@ -66,7 +66,7 @@ namespace TelvoLor.Forms {
 		private void FrmMain_FormClosing(object sender, FormClosingEventArgs e) {
 			//the open windows store their values through their own closing first
 			foreach(Form form in new Form[] { _frmCommSettings, _frmInstallation, _frmMultiModeSettings, _frmFLS_Settings, _frmFirmwareUpdate,
-				_frmDebug, _frmSaturationMonitor, _frmSaturationMonitor2, _frmTruePixMonitor, _frmTruePixMonitor2 })
+				_frmDebug, _frmSaturationMonitor, _frmSaturationMonitor2, _frmTruePixMonitor, _frmTruePixMonitor2, _frmISP_Monitor })
 				if(form != null)
 					form.Close();
 			_frmSonarDisplay.RedrawTimer_Stop();
@@ -327,6 +327,44 @@ namespace TelvoLor.Forms {
 				DisposeHidden(_frmTruePixMonitor);
 				_frmTruePixMonitor = null;
 			}
+		}
+		#endregion
+
+		#region ISP monitor
+		private Form _frmISP_Monitor;
+
+		/// <summary>
+		/// The ISP monitor is offered when the ISP is enabled and the Debug window's ISP switch is on.
+		/// </summary>
+		private void menuMonitors_DropDownOpening(object sender, EventArgs e) {
+			menuISP_Monitor.Visible = Globals.ISP_Enabled && Globals.DebugSettings_ISP_IsPresent;
+		}
+
+		/// <summary>
+		/// Shows ISP_Monitor in a window at its stored place. The monitor steps the values in
+		/// Settings.ISP and Settings.ISP_DisplaySettings; each change it reports is saved.
+		/// </summary>
+		private void menuISP_Monitor_Click(object sender, EventArgs e) {
+			_frmISP_Monitor = ShowWindow(_frmISP_Monitor, () => {
+				TelvoLor.Controls.ISP_Monitor monitor = new TelvoLor.Controls.ISP_Monitor();
+				monitor.Dock = DockStyle.Fill;
+				monitor.InitializeSettings(Settings.ISP, Settings.ISP_DisplaySettings);
+				monitor.notifyISPSettings_fromISPMonitorChanges = SaveSettings;
+				monitor.notifyISPSettingsWithArgs_fromISPMonitorChanges = (s, args) => SaveSettings();
+
+				Form frm = new Form();
+				frm.Text = "ISP Monitor";
+				frm.StartPosition = FormStartPosition.Manual;
+				frm.Location = Settings.ScreenSettings.WindowLocation_ISP_Monitor;
+				frm.ClientSize = monitor.Size;
+				frm.Controls.Add(monitor);
+				frm.FormClosing += (s, args) => {
+					monitor.RedrawTimer_Stop();
+					Settings.ScreenSettings.WindowLocation_ISP_Monitor = frm.Location;
+					_frmISP_Monitor = null;
+				};
+				return frm;
+			});
 		}
 		#endregion
 	}

@@ -33,6 +33,7 @@ namespace TelvoLor.Controls {
             this.glControl_ISP_Ruler.TabIndex = 0;
             this.glControl_ISP_Ruler.VSync = false;
             this.glControl_ISP_Ruler.Load += new System.EventHandler(this.glControl_ISP_Ruler_Load);
+            this.glControl_ISP_Ruler.Paint += new System.Windows.Forms.PaintEventHandler(this.glControl_ISP_Ruler_Paint);
             this.glControl_ISP_Ruler.Resize += new System.EventHandler(this.glControl_ISP_Ruler_Resize);
             // 
             // ISP_Ruler

@@ -102,6 +102,11 @@ namespace TelvoLor.Controls {
             SetupViewport();
         }
 
+        private void glControl_ISP_Ruler_Paint(object sender, PaintEventArgs e) {
+            // A GL window keeps no picture of its own, so it is drawn again when shown or uncovered.
+            Render();
+        }
+
         private void glControl_ISP_Ruler_Resize(object sender, EventArgs e) {
             // The viewport must match the new pixel size before redrawing.
             SetupViewport();
