@@ -13,8 +13,6 @@ using Xunit;
 
 namespace TelvoLor.Tests
 {
-	// The main window's tests share its settings file, so they run one after another.
-	[Collection("Main window")]
 	public class IspTests
 	{
 		// Raises a control's own mouse events, as Windows Forms does for the pointer.

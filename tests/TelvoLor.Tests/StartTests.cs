@@ -13,7 +13,6 @@ using Xunit;
 
 namespace TelvoLor.Tests
 {
-	[Collection("Main window")]
 	public class StartTests
 	{
 		// Writes the settings file the main window starts from: every endpoint on loopback, ports

@@ -155,7 +155,7 @@ namespace TelvoLor.Forms {
 			// 
 			this.menuISP_Monitor.Name = "menuISP_Monitor";
 			this.menuISP_Monitor.Text = "ISP Monitor";
-			this.menuISP_Monitor.Visible = false;
+			this.menuISP_Monitor.Available = false;
 			this.menuISP_Monitor.Click += new System.EventHandler(this.menuISP_Monitor_Click);
 			// 
 			// menuView

@@ -335,7 +335,7 @@ namespace TelvoLor.Forms {
 		/// The ISP monitor is offered when the ISP is enabled and the Debug window's ISP switch is on.
 		/// </summary>
 		private void menuMonitors_DropDownOpening(object sender, EventArgs e) {
-			menuISP_Monitor.Visible = Globals.ISP_Enabled && Globals.DebugSettings_ISP_IsPresent;
+			menuISP_Monitor.Available = Globals.ISP_Enabled && Globals.DebugSettings_ISP_IsPresent;
 		}
 
 		/// <summary>
