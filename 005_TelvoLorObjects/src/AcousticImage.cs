@@ -100,7 +100,7 @@ namespace TelvoLor.Objects
             if (imagePing == null)
                 return false;
 
-            if (imagePing.SamplesReceived != imagePing.TotalBeams * imagePing.TotalBins)
+            if (imagePing.TotalBeams == 0 || imagePing.SamplesReceived != imagePing.TotalBeams * imagePing.TotalBins)
                 return false;
             if (!imagePing.secH0.IsValid)
                 return false;

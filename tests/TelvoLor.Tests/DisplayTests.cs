@@ -101,6 +101,31 @@ namespace TelvoLor.Tests
 			b[offset + 3] = (byte)v;
 		}
 
+		/// <summary>
+		/// AID0 datagram: 12-byte header, then a section of the given name and length whose fields
+		/// are given as (offset in the section, value, 2 or 4 bytes) triples.
+		/// </summary>
+		private static byte[] ImageDatagram(string section, int size, params int[] offsetValueWidth)
+		{
+			byte[] b = new byte[12 + size];
+			System.Text.Encoding.ASCII.GetBytes("AID0", 0, 4, b, 0);
+			System.Text.Encoding.ASCII.GetBytes(section, 0, 2, b, 12);
+			b[14] = (byte)(size >> 8);
+			b[15] = (byte)size;
+			for (int i = 0; i < offsetValueWidth.Length; i += 3)
+			{
+				int at = 12 + offsetValueWidth[i], v = offsetValueWidth[i + 1];
+				if (offsetValueWidth[i + 2] == 2)
+				{
+					b[at] = (byte)(v >> 8);
+					b[at + 1] = (byte)v;
+				}
+				else
+					Put(b, at, (uint)v);
+			}
+			return b;
+		}
+
 		private static string Depth(byte[] datagram)
 		{
 			BinaryBathyPacket packet = new BinaryBathyPacket();
@@ -169,6 +194,46 @@ namespace TelvoLor.Tests
 			finally
 			{
 				File.Delete(log);
+			}
+		}
+
+		[Fact]
+		public void AcousticImageIsReadyOnlyOnceAllItsSamplesAreIn()
+		{
+			AcousticImage ai = new AcousticImage();
+			using (UdpClient udp = new UdpClient())
+			{
+				Assert.True(ai.Start(47977));
+				// H0 (116 bytes, 2 beams) and A1 (beam angles -0.5 and 0.5 rad) of ping 5
+				byte[] header = ImageDatagram("H0", 116 + 36, 2, 116, 2, 36, 5, 4, 114, 2, 2);
+				Put(header, 12 + 116, 0x41310024);	// "A1", 36 bytes
+				Put(header, 12 + 116 + 28, BitConverter.ToUInt32(BitConverter.GetBytes(-0.5f), 0));
+				Put(header, 12 + 116 + 32, BitConverter.ToUInt32(BitConverter.GetBytes(0.5f), 0));
+				udp.Send(header, header.Length, "127.0.0.1", 47980);
+				Thread.Sleep(300);
+				Assert.False(ai.IsPingImageReady(5));
+
+				// M0: 2 beams of 3 bins each, in two datagrams of one beam
+				for (int beam = 0; beam < 2; beam++)
+				{
+					byte[] m0 = ImageDatagram("M0", 36 + 3, 4, 5, 4, 12, 6, 4, 16, 3, 4, 24, 3, 2, 26, 2, 2, 28, beam, 2, 30, 1, 2);
+					for (int bin = 0; bin < 3; bin++)
+						m0[12 + 36 + bin] = (byte)(10 * beam + bin);
+					udp.Send(m0, m0.Length, "127.0.0.1", 47980);
+					Thread.Sleep(300);
+					Assert.Equal(beam == 1, ai.IsPingImageReady(5));
+				}
+
+				byte[] image = null;
+				AI_secH0 secH0;
+				AI_secA1 secA1;
+				int bins, beams;
+				Assert.True(ai.GetPingImage(5, ref image, out secH0, out bins, out beams, out secA1));
+				Assert.Equal(new byte[] { 0, 1, 2, 10, 11, 12 }, image);
+				Assert.Equal(3, bins);
+				Assert.Equal(2, beams);
+				Assert.Equal(-1.0, secA1.SideAngle[0], 5);
+				ai.Stop();
 			}
 		}
 

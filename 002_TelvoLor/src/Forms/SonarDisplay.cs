@@ -215,28 +215,34 @@ namespace TelvoLor.Forms {
 		}
 
 		/// <summary>
-		/// Takes the image of the ping on screen once all its samples are in, and (re)colours the
-		/// texture: beams across, bins (range) down, packed at the texture's origin.
+		/// Takes the image of the ping on screen, or of the one before while the newest is still
+		/// arriving, once all its samples are in; then (re)colours the texture: beams across, bins
+		/// (range) down, packed at the texture's origin.
 		/// </summary>
 		private void UpdateAcousticImage(simpleBathy ping) {
 			if(!_Sonar.AcousticImagingOn)
 				return;
 			AcousticImage ai = _Sonar.AcousticImage;
 			double dCoverage, dRotate;
-			if(ping != null && ping.pingnumber != _aiPing
-				&& ai.GetPingSectorParams(ping.pingnumber, out dCoverage, out dRotate) && ai.IsPingImageReady(ping.pingnumber)) {
+			foreach(uint numPing in ping == null ? new uint[0] : new uint[] { ping.pingnumber, ping.pingnumber - 1 }) {
+				if(numPing == _aiPing)
+					break;
 				byte[] image = null;
 				AI_secH0 secH0;
 				AI_secA1 secA1;
 				int numBins, numBeams;
-				if(ai.GetPingImage(ping.pingnumber, ref image, out secH0, out numBins, out numBeams, out secA1) && image != null) {
+				if(ai.GetPingSectorParams(numPing, out dCoverage, out dRotate) && ai.IsPingImageReady(numPing)
+					&& ai.GetPingImage(numPing, ref image, out secH0, out numBins, out numBeams, out secA1) && image != null) {
+					if(numBins != _aiBins || numBeams != _aiBeams)
+						_aiRGB = null;		//new texture size
 					_aiImage = image;
 					_aiH0 = secH0;
 					_aiA1 = secA1;
 					_aiBins = numBins;
 					_aiBeams = numBeams;
-					_aiPing = ping.pingnumber;
+					_aiPing = numPing;
 					AI_ImageColored = false;
+					break;
 				}
 			}
 			if(_aiImage == null || AI_ImageColored)
