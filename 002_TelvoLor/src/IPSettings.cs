@@ -198,6 +198,12 @@ namespace TelvoLor
       ModeName3 = "Mode 3";
       ModeName4 = "Mode 4";
       ModeName5 = "Mode 5";
+
+      // Every mode starts from the default preset, so its slots hold values that can be sent.
+      foreach (MatrixSettings matrixSettings in new[] { _Custom1, _Custom2, _Custom3, _Custom4, _Custom5 })
+        LoadPresetMatrixSettings(matrixSettings, presetMultiMode.Defaults, 1);
+      foreach (MatrixSettings matrixSettings in new[] { _Custom1_Sonar2, _Custom2_Sonar2, _Custom3_Sonar2, _Custom4_Sonar2, _Custom5_Sonar2 })
+        LoadPresetMatrixSettings(matrixSettings, presetMultiMode.Defaults, 2);
     }
 
     /// <summary>

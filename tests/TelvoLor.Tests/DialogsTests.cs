@@ -175,8 +175,12 @@ namespace TelvoLor.Tests
 				bool[] before1 = Enumerable.Range(0, 5).Select(i => head1.GetDisplaySlotSetting(i)).ToArray();
 				bool[] before2 = Enumerable.Range(0, 5).Select(i => head2.GetDisplaySlotSetting(i)).ToArray();
 
-				Find<CheckBox>(multiMode, "chkMultiMode_DisplaySlot3").Checked = !before1[3];
-				Find<CheckBox>(multiMode, "chkMultiMode2_DisplaySlot1").Checked = !before2[1];
+				// Head 2's row is hidden in single-head mode and not loaded: it is set to the stored value first.
+				CheckBox slot3 = Find<CheckBox>(multiMode, "chkMultiMode_DisplaySlot3");
+				CheckBox slot1Head2 = Find<CheckBox>(multiMode, "chkMultiMode2_DisplaySlot1");
+				slot1Head2.Checked = before2[1];
+				slot3.Checked = !before1[3];
+				slot1Head2.Checked = !before2[1];
 				for (int i = 0; i < 5; i++)
 				{
 					Assert.Equal(before1[i] != (i == 3), head1.GetDisplaySlotSetting(i));

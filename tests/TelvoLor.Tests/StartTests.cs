@@ -11,10 +11,6 @@ using TelvoLor.Forms;
 using TelvoLor.Objects;
 using Xunit;
 
-// The main window's tests share the settings file beside the exe and the working directory, and
-// Mono runs Windows Forms on one thread at a time: the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TelvoLor.Tests
 {
 	public class StartTests

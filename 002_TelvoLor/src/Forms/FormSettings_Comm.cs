@@ -959,7 +959,7 @@ namespace TelvoLor.Forms
 
             int broadcastIP = (int)(~subnet | hostIP);
 
-            System.Net.IPAddress addr = new System.Net.IPAddress(broadcastIP);
+            System.Net.IPAddress addr = new System.Net.IPAddress((uint)broadcastIP);
 
             _SendManager.Close();
             _SendManager.Open(addr, Properties.Settings.Default.UDP_Port_Device_Control, false);
@@ -996,7 +996,7 @@ namespace TelvoLor.Forms
             // with it.
             int broadcastIP = (int)(~subnet | hostIP);
 
-            System.Net.IPAddress addr = new System.Net.IPAddress(broadcastIP);
+            System.Net.IPAddress addr = new System.Net.IPAddress((uint)broadcastIP);
             string strIP = addr.ToString();
 
             DiscoveryR2DD discoveryPacket = new DiscoveryR2DD(strIP, Properties.Settings.Default.UDP_Port_Device_Control);
@@ -1253,7 +1253,7 @@ namespace TelvoLor.Forms
 
             int broadcastIP = (int)(~subnet | hostIP);
 
-            System.Net.IPAddress addr = new System.Net.IPAddress(broadcastIP);
+            System.Net.IPAddress addr = new System.Net.IPAddress((uint)broadcastIP);
             _SendManager_INS.Close();
             _SendManager_INS.Open(addr, Properties.Settings.Default.UDP_Port_INS_Address_Control, false);
             _SendManager_INS.EnableBroadcast();
