@@ -60,7 +60,7 @@ namespace TelvoLor.Objects
 
 		#region Switches
 		public static bool RoboSettingsEnabled = false;
-		public static bool ISP_Enabled = false;
+		public static bool ISP_Enabled = true;
 		/// <summary>
 		/// When set, TruePix is sent to the GUI port + 7 instead of the snippets port.
 		/// </summary>

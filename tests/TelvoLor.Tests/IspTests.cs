@@ -100,7 +100,6 @@ namespace TelvoLor.Tests
 			settings.ScreenSettings.WindowLocation_ISP_Monitor = new Point(40, 50);
 			settings.Save(settings.DefaultConfigPath, false);
 
-			Globals.ISP_Enabled = true;
 			try
 			{
 				using (FrmMain main = new FrmMain())
@@ -141,7 +140,6 @@ namespace TelvoLor.Tests
 			}
 			finally
 			{
-				Globals.ISP_Enabled = false;
 				Globals.DebugSettings_ISP_IsPresent = false;
 			}
 		}
