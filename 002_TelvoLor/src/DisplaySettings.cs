@@ -9,6 +9,18 @@ namespace TelvoLor
     [Serializable()]
     public class DisplaySettings
     {
+        /// <summary>
+        /// The colours a new settings file starts with; a saved file overrides them.
+        /// </summary>
+        public DisplaySettings()
+        {
+            Background = new SerializableColor { RealColor = Color.Black };
+            Grid = new SerializableColor { RealColor = Color.DimGray };
+            Outline = new SerializableColor { RealColor = Color.White };
+            Ruler = new SerializableColor { RealColor = Color.Red };
+            DotsAll = new SerializableColor { RealColor = Color.Lime };
+        }
+
         public Color Axis
         {
             get;

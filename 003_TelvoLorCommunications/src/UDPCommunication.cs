@@ -85,6 +85,9 @@ namespace TelvoLor.Communications
             if (_Receive == false)
             {
                 _udpClient = new UdpClient();
+                // Linux refuses to connect to a broadcast address unless broadcast is already on,
+                // so it is set before Connect; EnableBroadcast after Open then changes nothing.
+                _udpClient.EnableBroadcast = true;
                 // Connect fixes the default remote endpoint, so Write can call Send without an
                 // address. Passing the address as a string goes through the hostname overload of
                 // Connect.

@@ -85,6 +85,19 @@ namespace TelvoLor.Tests
 		}
 
 		[Fact]
+		public void BroadcastSendReachesReceiverOnAnyAddress()
+		{
+			CommunicationManager receiver = new CommunicationManager();
+			CommunicationManager sender = new CommunicationManager();
+			Assert.True(receiver.Open(IPAddress.Any, 47315, true));
+			Assert.True(sender.Open(IPAddress.Parse("127.255.255.255"), 47315, false));
+			sender.EnableBroadcast();
+			Assert.NotNull(SendAndWait(sender, receiver, "R2DD"));
+			sender.Close();
+			receiver.Close();
+		}
+
+		[Fact]
 		public void SendBeforeOpenIsDroppedWithoutOnSend()
 		{
 			CommunicationManager sender = new CommunicationManager();
