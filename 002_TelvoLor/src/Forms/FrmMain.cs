@@ -80,6 +80,9 @@ namespace TelvoLor.Forms {
 			screen.WindowLocation = bounds.Location;
 			screen.WindowSize = bounds.Size;
 			screen.MainWindow_SplitterDistance = _frmSonarDisplay.spltHorizontal.SplitterDistance;
+			//the heads' last status goes with the settings: it gives their model and options at the next start
+			Settings.Sonar1.StatusSTH0 = Settings.GetHeadStatus(1);
+			Settings.Sonar2.StatusSTH0 = Settings.GetHeadStatus(2);
 			Settings.Save(Settings.DefaultConfigPath, false);
 		}
 
