@@ -99,5 +99,19 @@ namespace TelvoLor.Tests
 
 			Assert.Throws<Exception>(() => settings.CreateBinaryCommand(enumBinaryCommand.cmd_Gain, enumCommandParamSource.source_Both));
 		}
+
+		[Fact]
+		public void NewMultiModeSettingsSendTheDefaultPresetsSlots()
+		{
+			Settings settings = NewSettings();
+			settings.MultiModeSettings.EnableMultiMode = true;
+			BinaryCommand commands = new BinaryCommand(100);
+
+			settings.AppendSonarBinaryCommands(commands, enumCommandParamSource.source_Head1);
+
+			string packet = Encoding.ASCII.GetString(commands.GetCmdPacket());
+			Assert.Contains("FRQ1", packet);
+			Assert.Equal(MatrixSettings.GetNumSlotsPreset(presetMultiMode.Defaults), settings.MultiModeSettings.Custom1.NumberSlots);
+		}
 	}
 }
