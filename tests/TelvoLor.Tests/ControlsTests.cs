@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using TelvoLor.Controls;
 using Xunit;
+using static TelvoLor.Tests.FormsHelpers;
 
 namespace TelvoLor.Tests
 {
@@ -16,17 +17,6 @@ namespace TelvoLor.Tests
 			public void Up(MouseButtons b) { OnMouseUp(new MouseEventArgs(b, 1, 5, 5, 0)); }
 			public void Enter() { OnMouseEnter(System.EventArgs.Empty); }
 			public void Wheel(int delta) { OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, 5, 5, delta)); }
-		}
-
-		// Runs the message loop so that the button's timer ticks.
-		private static void Pump(int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
 		}
 
 		[Fact]

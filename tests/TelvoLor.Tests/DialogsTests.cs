@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using TelvoLor.Forms;
 using TelvoLor.Objects;
 using Xunit;
+using static TelvoLor.Tests.FormsHelpers;
 
 namespace TelvoLor.Tests
 {
@@ -20,51 +21,12 @@ namespace TelvoLor.Tests
 		// 47800 up.
 		private static FrmMain StartMain()
 		{
-			Settings settings = new Settings();
-			NetworkSettings net = new NetworkSettings();
-			net.Gui1_Port = 47800;
-			net.Gui2_Port = 47810;
-			net.Sonar1_Port = net.Sim1_Port = 47820;
-			net.Sonar2_Port = net.Sim2_Port = 47830;
-			net.Bathy1_Port = 47840;
-			net.Bathy2_Port = 47850;
-			net.Snippets1_Port = 47860;
-			net.Snippets2_Port = 47870;
-			net.WC1_Port = 47880;
-			net.WC2_Port = 47890;
-			settings.NetworkSettings = net;
+			Settings settings = LoopbackSettings(47800);
 			settings.Save(settings.DefaultConfigPath, false);
 			FrmMain main = new FrmMain();
 			main.Show();
 			Pump(200);
 			return main;
-		}
-
-		private static void Pump(int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-		}
-
-		private static void ClickMenu(FrmMain main, string name)
-		{
-			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
-				.Single(i => i.Name == name).PerformClick();
-			Pump(200);
-		}
-
-		private static T Shown<T>() where T : Form
-		{
-			return Application.OpenForms.OfType<T>().Single(f => f.Visible);
-		}
-
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true).Single();
 		}
 
 		private static IEnumerable<Control> All(Control parent)
@@ -253,7 +215,8 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void TransmitterUpdateSendsOnlyAfterTheWarningsOK()
 		{
-			using (UdpClient head = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 47822)))
+			// head 1's control port: LoopbackSettings(47800) puts its base port at 47816, commands go to + 2
+			using (UdpClient head = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 47818)))
 			using (FrmMain main = StartMain())
 			{
 				ClickMenu(main, "menuFirmwareUpdate");

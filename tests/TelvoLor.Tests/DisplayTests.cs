@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using TelvoLor.Forms;
 using TelvoLor.Objects;
 using Xunit;
+using static TelvoLor.Tests.FormsHelpers;
 
 namespace TelvoLor.Tests
 {
@@ -60,16 +61,6 @@ namespace TelvoLor.Tests
 				Main.Settings.Sonar1.AcousticImage.Stop();
 				Main.Dispose();
 				_udp.Close();
-			}
-		}
-
-		private static void Pump(int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
 			}
 		}
 

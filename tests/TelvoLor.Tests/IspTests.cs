@@ -10,6 +10,7 @@ using TelvoLor.Controls;
 using TelvoLor.Forms;
 using TelvoLor.Objects;
 using Xunit;
+using static TelvoLor.Tests.FormsHelpers;
 
 namespace TelvoLor.Tests
 {
@@ -19,11 +20,6 @@ namespace TelvoLor.Tests
 		private static void Raise(Control control, string onEvent, EventArgs e)
 		{
 			typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
 		}
 
 		private static ISP_Monitor NewMonitor(ISP_DisplaySettings display)
@@ -90,13 +86,7 @@ namespace TelvoLor.Tests
 		[Fact]
 		public void MainWindowOpensTheMonitorWhenTheIspIsOnAndSavesWhatItsButtonsChange()
 		{
-			Settings settings = new Settings();
-			NetworkSettings net = new NetworkSettings();
-			net.Gui1_Port = 48100;
-			net.Gui2_Port = 48110;
-			net.Sonar1_Port = net.Sim1_Port = 48120;
-			net.Sonar2_Port = net.Sim2_Port = 48130;
-			settings.NetworkSettings = net;
+			Settings settings = LoopbackSettings(48100);
 			settings.ScreenSettings.WindowLocation_ISP_Monitor = new Point(40, 50);
 			settings.Save(settings.DefaultConfigPath, false);
 

@@ -10,50 +10,17 @@ using System.Windows.Forms;
 using TelvoLor.Forms;
 using TelvoLor.Objects;
 using Xunit;
+using static TelvoLor.Tests.FormsHelpers;
 
 namespace TelvoLor.Tests
 {
 	public class StartTests
 	{
-		// Writes the settings file the main window starts from: every endpoint on loopback, on ports
-		// from basePort to basePort + 19, so each test's receivers are its own.
+		// Writes the settings file the main window starts from, on ports from basePort up.
 		private static void WriteLoopbackSettings(int basePort)
 		{
-			Settings settings = new Settings();
-			NetworkSettings net = new NetworkSettings();
-			net.Gui1_Port = basePort;
-			net.Gui2_Port = basePort + 10;
-			net.Snippets1_Port = basePort + 4;
-			net.Snippets2_Port = basePort + 14;
-			net.Bathy1_Port = basePort + 8;
-			net.Bathy2_Port = basePort + 9;
-			net.WC1_Port = basePort + 18;
-			net.WC2_Port = basePort + 19;
-			net.Sonar1_Port = net.Sim1_Port = net.Sonar2_Port = net.Sim2_Port = basePort + 16;
-			settings.NetworkSettings = net;
+			Settings settings = LoopbackSettings(basePort);
 			settings.Save(settings.DefaultConfigPath, false);
-		}
-
-		private static void Pump(int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-		}
-
-		private static void ClickMenu(FrmMain main, string name)
-		{
-			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
-				.Single(i => i.Name == name).PerformClick();
-			Pump(200);
-		}
-
-		private static T Shown<T>() where T : Form
-		{
-			return Application.OpenForms.OfType<T>().Single(f => f.Visible);
 		}
 
 		[Fact]
