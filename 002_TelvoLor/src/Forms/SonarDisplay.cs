@@ -464,10 +464,10 @@ namespace TelvoLor.Forms {
 			GL.PointSize(ds.GetBathyDotSize());
 			GL.Begin(BeginMode.Points);
 			for(int i = 0; i < ping.points; i++) {
-				double r = ping.detect_range[i];
-				int quality = ping.detect_quality[i] & 0x03;
-				if(r <= 0 || quality == 0)
+				double x, y;
+				if(!SoundingPoint(ping, i, out x, out y))
 					continue;
+				int quality = ping.detect_quality[i] & 0x03;
 				switch(ds.DotColorEnum) {
 					case enumDisplayDotColorIdx.MagPhase:
 						GL.Color3(RealColor(quality == 1 ? ds.Magnitude : quality == 2 ? ds.Phase : ds.DetectionTypeBoth));
@@ -480,10 +480,21 @@ namespace TelvoLor.Forms {
 						GL.Color3(RealColor(_Sonar.BottomSamplingEnum == enumBottomSamplingIdx.BS_UltraHighDensity ? ds.DotsUHD : ds.DotsAll));
 						break;
 				}
-				double a = ping.detect_angle[i] - ping.headtilt;
-				GL.Vertex2(r * Math.Sin(a), -r * Math.Cos(a));
+				GL.Vertex2(x, y);
 			}
 			GL.End();
+		}
+
+		/// <summary>
+		/// Sounding i in world metres, at its beam angle less the head tilt; false when it is no
+		/// detection (range 0 or quality bits 0-1 clear).
+		/// </summary>
+		private static bool SoundingPoint(simpleBathy ping, int i, out double x, out double y) {
+			double r = ping.detect_range[i];
+			double a = ping.detect_angle[i] - ping.headtilt;
+			x = r * Math.Sin(a);
+			y = -r * Math.Cos(a);
+			return r > 0 && (ping.detect_quality[i] & 0x03) != 0;
 		}
 		#endregion
 
@@ -604,11 +615,9 @@ namespace TelvoLor.Forms {
 				return;
 			double best = double.MaxValue, bx = x, by = y;
 			for(int i = 0; i < ping.points; i++) {
-				double r = ping.detect_range[i];
-				if(r <= 0 || (ping.detect_quality[i] & 0x03) == 0)
+				double sx, sy;
+				if(!SoundingPoint(ping, i, out sx, out sy))
 					continue;
-				double a = ping.detect_angle[i] - ping.headtilt;
-				double sx = r * Math.Sin(a), sy = -r * Math.Cos(a);
 				double d = (sx - x) * (sx - x) + (sy - y) * (sy - y);
 				if(d < best) {
 					best = d;
