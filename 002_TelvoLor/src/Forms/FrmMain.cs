@@ -349,7 +349,6 @@ namespace TelvoLor.Forms {
 				TelvoLor.Controls.ISP_Monitor monitor = new TelvoLor.Controls.ISP_Monitor();
 				monitor.Dock = DockStyle.Fill;
 				monitor.InitializeSettings(Settings.ISP, Settings.ISP_DisplaySettings);
-				monitor.notifyISPSettings_fromISPMonitorChanges = SaveSettings;
 				monitor.notifyISPSettingsWithArgs_fromISPMonitorChanges = (s, args) => SaveSettings();
 
 				Form frm = new Form();
