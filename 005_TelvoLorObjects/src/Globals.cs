@@ -59,7 +59,7 @@ namespace TelvoLor.Objects
 		#endregion
 
 		#region Switches
-		public static bool RoboSettingsEnabled = false;
+		public static bool RoboSettingsEnabled = true;
 		public static bool ISP_Enabled = true;
 		/// <summary>
 		/// When set, TruePix is sent to the GUI port + 7 instead of the snippets port.

@@ -189,6 +189,24 @@ namespace TelvoLor.Tests
 		}
 
 		[Fact]
+		public void RoboAppliesTheRangesTableEntryAndRaisesGainOnAnUnsaturatedPing()
+		{
+			using (Display display = new Display(48300, null))
+			{
+				Sonar sonar = display.Main.Settings.Sonar1;
+				RoboEntry entry = display.Main.Settings.Robo.Table.FindEntry(sonar.Range.Value);
+				display.Main.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Find("toolStripChbRobo", true)).Single().PerformClick();
+				Assert.Equal(entry.Power, sonar.Power.Value);
+				Assert.Equal(entry.Gain, sonar.Gain.Value);
+				Assert.False(display.Form.btnGain.Enabled);
+
+				// its intensities are far below the target saturation
+				display.Send(Ping(1, 1500));
+				Assert.True(PumpUntil(() => sonar.Gain.Value == entry.Gain + 1), sonar.Gain.Value.ToString());
+			}
+		}
+
+		[Fact]
 		public void AcousticImageIsReadyOnlyOnceAllItsSamplesAreIn()
 		{
 			AcousticImage ai = new AcousticImage();
