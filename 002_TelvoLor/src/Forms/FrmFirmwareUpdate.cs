@@ -414,9 +414,10 @@ namespace TelvoLor.Forms
             }
             catch ( System.Exception ex )
             {
-                // A string UserState marks a start failure. A null UserState means the script ran
-                // and its exit code decides the result.
-                bwBatchUpdateThread.ReportProgress( 0, "Update failed: " + ex.Message );
+                // A string UserState is the message of a start failure, which bw_ProgressChanged
+                // shows after its "Update failed: ". A null UserState means the script ran and its
+                // exit code decides the result.
+                bwBatchUpdateThread.ReportProgress( 0, ex.Message );
                 return;
             }
             bwBatchUpdateThread.ReportProgress( 0 );  // success 
