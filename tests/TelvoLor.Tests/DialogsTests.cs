@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -52,16 +53,101 @@ namespace TelvoLor.Tests
 			timer.Start();
 		}
 
-		// Whether a datagram that came in since the last call names the command.
-		private static bool Received(UdpClient head, string command)
+		// The value of the command in the last datagram that came in since the last call and names
+		// it, NaN if none did.
+		private static float LastValue(UdpClient head, string command)
 		{
-			bool seen = false;
+			float value = float.NaN;
 			IPEndPoint from = null;
 			while (head.Available > 0)
 			{
-				seen |= Encoding.ASCII.GetString(head.Receive(ref from)).Contains(command);
+				byte[] datagram = head.Receive(ref from);
+				int at = Encoding.ASCII.GetString(datagram).IndexOf(command);
+				if (at >= 0)
+					value = BinaryCommand.ExtractNetworkToHostToFloat(datagram, at + 4);
 			}
-			return seen;
+			return value;
+		}
+
+		private static bool Received(UdpClient head, string command)
+		{
+			return !float.IsNaN(LastValue(head, command));
+		}
+
+		// Invokes a control's own protected handler, as Windows Forms does for the keyboard or mouse.
+		private static void Raise(Control control, string handler, EventArgs e)
+		{
+			typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+		}
+
+		[Fact]
+		public void DiscoverFillsTheAnsweringHeadsSerialAndOkKeepsIt()
+		{
+			// where the stand-in head hears the program's broadcasts beside the program's own receiver
+			using (UdpClient head = new UdpClient())
+			using (FrmMain main = StartMain())
+			{
+				head.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+				head.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 53810));
+				head.Client.ReceiveTimeout = 2000;
+				ClickMenu(main, "menuNetworkSettings");
+				FormSettings_Comm comm = Shown<FormSettings_Comm>();
+				Find<Button>(comm, "btnDiscover").PerformClick();
+
+				IPEndPoint from = null;
+				while (Encoding.ASCII.GetString(head.Receive(ref from), 0, 4) != "R2DD") { }
+				byte[] r2di = Encoding.ASCII.GetBytes("R2DI" + "100077".PadRight(12, '\0') + "15000001".PadRight(12, '\0') + "2024".PadRight(12, '\0'));
+				head.Send(r2di, r2di.Length, new IPEndPoint(from.Address, 53810));
+				TextBox serial = Find<TextBox>(comm, "txtSonar1_SerialNumber");
+				Assert.True(PumpUntil(() => serial.Text == "100077"), serial.Text);
+
+				Find<Button>(comm, "btnSave").PerformClick();
+				Pump(100);
+				Assert.Equal("100077", main.Settings.NetworkSettings.Sonar1_SerialNumber);
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void HeadTiltEnteredForSonar1ReachesHead1InRadians()
+		{
+			// head 1's control port: LoopbackSettings(47800) puts its base port at 47816, commands go to + 2
+			using (UdpClient head = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 47818)))
+			using (FrmMain main = StartMain())
+			{
+				ClickMenu(main, "menuInstallationSettings");
+				FrmInstallation installation = Shown<FrmInstallation>();
+				TextBox tilt = Find<TextBox>(installation, "txtSonar1_HeadTilt");
+				LastValue(head, "RET0");
+
+				tilt.Text = "10";
+				Raise(tilt, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return));
+				Pump(300);
+				Assert.Equal(10 * Math.PI / 180, LastValue(head, "RET0"), 5);
+				installation.Close();
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void VSteeringStepOfASteerableHeadRaisesBothHeadsAngle()
+		{
+			using (FrmMain main = StartMain())
+			{
+				main.Settings.Sonar1.StatusSTH0.strModelNumber = "2020";
+				float before = main.Settings.Sonar1.VerticalSteeringAngleDegrees;
+				ClickMenu(main, "menuFLS_Settings");
+				FrmFLS_Settings fls = Shown<FrmFLS_Settings>();
+				Button steering = Find<Button>(fls, "btnVSteering");
+				Assert.True(steering.Enabled);
+
+				Raise(steering, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+				Raise(steering, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+				Assert.Equal(before + Globals.VerticalSteeringStepSize, main.Settings.Sonar1.VerticalSteeringAngleDegrees);
+				Assert.Equal(before + Globals.VerticalSteeringStepSize, main.Settings.Sonar2.VerticalSteeringAngleDegrees);
+				fls.Close();
+				main.Close();
+			}
 		}
 
 		[Fact]

@@ -64,17 +64,6 @@ namespace TelvoLor.Tests
 			}
 		}
 
-		private static bool PumpUntil(Func<bool> done)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (!done() && sw.ElapsedMilliseconds < 5000)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-			return done();
-		}
-
 		/// <summary>The objects tests' bathy datagram with another ping number and sound speed.</summary>
 		private static byte[] Ping(uint number, float velocity)
 		{
@@ -203,6 +192,40 @@ namespace TelvoLor.Tests
 				// its intensities are far below the target saturation
 				display.Send(Ping(1, 1500));
 				Assert.True(PumpUntil(() => sonar.Gain.Value == entry.Gain + 1), sonar.Gain.Value.ToString());
+			}
+		}
+
+		[Fact]
+		public void SaturationMonitorDrawsHigherLevelsForAPingWithHigherIntensities()
+		{
+			using (Display display = new Display(48320, null))
+			{
+				ClickMenu(display.Main, "menuSaturationMonitor");
+				FrmSaturationMonitor monitor = Shown<FrmSaturationMonitor>();
+				Control plot = Find<Control>(monitor, "glControlSaturationMonitor");
+				display.Send(Ping(1, 1500));
+				Assert.True(PumpUntil(() => LastBeamsLevel(plot) > 0));
+				int level = LastBeamsLevel(plot);
+
+				// the same ping with its intensity scale 0.5 made 2
+				byte[] louder = Ping(2, 1500);
+				Put(louder, System.Text.Encoding.ASCII.GetString(louder).IndexOf("I1") + 4, BitConverter.ToUInt32(BitConverter.GetBytes(2f), 0));
+				display.Send(louder);
+				Assert.True(PumpUntil(() => LastBeamsLevel(plot) > level), level + " then " + LastBeamsLevel(plot));
+				monitor.Close();
+			}
+		}
+
+		// Height in pixels of the last beam's bar on the screen, in the middle of the five beams' last fifth.
+		private static int LastBeamsLevel(Control plot)
+		{
+			using (Bitmap shot = new Bitmap(plot.Width, plot.Height))
+			{
+				using (Graphics g = Graphics.FromImage(shot))
+					g.CopyFromScreen(plot.PointToScreen(Point.Empty), Point.Empty, plot.Size);
+				// the plot's x runs from -0.15 to 1.1; the last bar spans 0.8 to 1
+				int x = (int)(plot.Width * (0.9 + 0.15) / 1.25);
+				return Enumerable.Range(0, plot.Height).Count(y => shot.GetPixel(x, y).ToArgb() == Color.DarkGray.ToArgb());
 			}
 		}
 

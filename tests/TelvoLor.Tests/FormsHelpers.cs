@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
@@ -21,6 +22,18 @@ namespace TelvoLor.Tests
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
+		}
+
+		// Runs the message loop until done, for at most 5 s; whether it is done.
+		public static bool PumpUntil(Func<bool> done)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (!done() && sw.ElapsedMilliseconds < 5000)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			return done();
 		}
 
 		public static void ClickMenu(FrmMain main, string name)
