@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -72,12 +71,6 @@ namespace TelvoLor.Tests
 		private static bool Received(UdpClient head, string command)
 		{
 			return !float.IsNaN(LastValue(head, command));
-		}
-
-		// Invokes a control's own protected handler, as Windows Forms does for the keyboard or mouse.
-		private static void Raise(Control control, string handler, EventArgs e)
-		{
-			typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 		}
 
 		[Fact]

@@ -275,15 +275,12 @@ namespace TelvoLor.Tests
 			using (Display display = new Display(47960, null))
 			{
 				Control gl = display.Form.spltHorizontal.Panel1.Controls[0];
-				MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-				MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
-				MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
 				Size area = gl.ClientSize;
 				int x = area.Width / 2, y0 = area.Height / 4, y1 = area.Height * 3 / 4;
 
-				down.Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y0, 0) });
-				move.Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.Left, 0, x, y1, 0) });
-				up.Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y1, 0) });
+				Raise(gl, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y0, 0));
+				Raise(gl, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, y1, 0));
+				Raise(gl, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y1, 0));
 
 				// the set range fills the height (1.1 ranges) or the width (2.1 ranges), whichever is tighter
 				double range = display.Main.Settings.Sonar1.Range.Value;

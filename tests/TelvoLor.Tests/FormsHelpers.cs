@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TelvoLor.Forms;
@@ -46,6 +47,13 @@ namespace TelvoLor.Tests
 		public static T Shown<T>() where T : Form
 		{
 			return Application.OpenForms.OfType<T>().Single(f => f.Visible);
+		}
+
+		// Raises a control's own event through its protected handler, as Windows Forms does for the
+		// keyboard or the pointer.
+		public static void Raise(Control control, string onEvent, EventArgs e)
+		{
+			typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 		}
 
 		public static T Find<T>(Control parent, string name) where T : Control

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TelvoLor.Controls;
@@ -16,12 +15,6 @@ namespace TelvoLor.Tests
 {
 	public class IspTests
 	{
-		// Raises a control's own mouse events, as Windows Forms does for the pointer.
-		private static void Raise(Control control, string onEvent, EventArgs e)
-		{
-			typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
 		private static ISP_Monitor NewMonitor(ISP_DisplaySettings display)
 		{
 			ISP isp = new ISP();
