@@ -1209,7 +1209,7 @@ namespace TelvoLor.Forms
             // the bare value so it can be copied cleanly. For example, "ABC  " becomes "ABC", with
             // the length reduced by 2.
             int startSpaces = selection.Length - selection.TrimStart().Length;
-            int endSpaces = selection.Length - selection.TrimEnd().Length;
+            int endSpaces = selection.TrimStart().Length - selection.Trim().Length;
             txtDiscoveryList.SelectionStart = txtDiscoveryList.SelectionStart + startSpaces;
             txtDiscoveryList.SelectionLength = txtDiscoveryList.SelectionLength - (startSpaces + endSpaces);
         }
@@ -1310,7 +1310,7 @@ namespace TelvoLor.Forms
             TimeSpan elapedTime = timeNow.Subtract(managerINS_ICD.GetLastReceiveTimeMessage32());
             // Communication counts as recent only if something has been received at all and the
             // last message 32 came in under five seconds ago.
-            bool isRecentCommunication = ((managerINS_ICD.GetLastReceiveTime() > DateTime.MinValue) && (elapedTime.Seconds < 5));
+            bool isRecentCommunication = ((managerINS_ICD.GetLastReceiveTime() > DateTime.MinValue) && (elapedTime.TotalSeconds < 5));
             // A change of INS address is allowed only while the reported power-on time is 420
             // seconds or less.
             bool is_time_elapsed_okay = (isRecentCommunication && (currentUpTime <= 420));
@@ -1371,7 +1371,7 @@ namespace TelvoLor.Forms
             else
                 btnSetIP.Text = "Set IP";
 
-            if ((managerINS_ICD.GetLastReceiveTime() > DateTime.MinValue) && (elapedTime.Seconds < 5))
+            if ((managerINS_ICD.GetLastReceiveTime() > DateTime.MinValue) && (elapedTime.TotalSeconds < 5))
             {
                 Objects.structMessage32 lastMessage = managerINS_ICD.GetLastMessage32Received();
                 bytesCurrentIP[0] = lastMessage.IPaddress_Network_part_1;
