@@ -81,6 +81,9 @@ namespace TelvoLor.Forms
             catch ( IOException )
             {
             }
+            catch ( UnauthorizedAccessException )
+            {
+            }
 
             _Parent.Settings.FirmwareSettings.InitialDirectory = _initialDirectory;
             _Parent.Settings.FirmwareSettings.InitialFilename = _initialFilename;
