@@ -392,9 +392,14 @@ namespace TelvoLor.Forms
 
         private void cmbSonar2_Orientation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // In the sonar-plus-ISP layout this handler writes nothing.
+            // In the sonar-plus-ISP layout the selection is stored as the ISP orientation.
             if (colConfig == enumColumnConfig.ispCol2)
+            {
+                if (cmbSonar2_Orientation.SelectedIndex != Parent.Settings.ISP.ProjectorOrientation)
+                    lock (ISP.lock_ISP_Settings)
+                    Parent.Settings.ISP.ProjectorOrientation = cmbSonar2_Orientation.SelectedIndex;
                 return;
+            }
 
             if (cmbSonar2_Orientation.SelectedIndex != Parent.Settings.Sonar2.ProjectorOrientation)
             {
@@ -686,7 +691,22 @@ namespace TelvoLor.Forms
         private void txtSonar2_HeadTilt_Leave(object sender, EventArgs e)
         {
             if (colConfig == enumColumnConfig.ispCol2)
+            {
+                double dIsp;
+                try
+                {
+                    dIsp = Math.Round(Convert.ToDouble(txtSonar2_HeadTilt.Text, _nfi_cc), 3);
+                    if (Parent.Settings.ISP.SonarHeadTilt != dIsp.ToString(_nfi_en))
+                        lock (ISP.lock_ISP_Settings)
+                            Parent.Settings.ISP.SonarHeadTilt = dIsp.ToString(_nfi_en);
+                }
+                catch
+                {
+                    double.TryParse(Parent.Settings.ISP.SonarHeadTilt, _ns_en_float, _nfi_en, out dIsp);
+                    txtSonar2_HeadTilt.Text = dIsp.ToString(_nfi_cc);
+                }
                 return;
+            }
 
 
             double d;
