@@ -234,6 +234,18 @@ namespace TelvoLor.Tests
 				Assert.True(Find<ComboBox>(multiMode, "cmbMultiMode_Gain2").Enabled);
 				Assert.False(Find<ComboBox>(multiMode, "cmbMultiMode_Gain3").Enabled);
 				Assert.False(Find<TextBox>(multiMode, "txtMultiMode2_Spreading4").Enabled);
+
+				// a UHR frequency narrows a 160° slot to 90°, and its rotation is bracketed against the 90°
+				head1.SetSectorCoverageSetting(0, "160");
+				head1.SetSectorRotateSetting(0, "0");
+				Find<ComboBox>(multiMode, "cmbMultiMode_SectorCoverage0").Text = "160";
+				Find<ComboBox>(multiMode, "cmbMultiMode_SectorRotate0").Text = "0";
+				ComboBox frequency = Find<ComboBox>(multiMode, "cmbMultiMode_Frequency0");
+				frequency.Text = "800";
+				Raise(frequency, "OnLeave", EventArgs.Empty);
+				Assert.Equal("800", head1.GetFrequencySetting(0));
+				Assert.Equal("90", head1.GetSectorCoverageSetting(0));
+				Assert.Equal("0", head1.GetSectorRotateSetting(0));
 				multiMode.Close();
 				main.Close();
 			}

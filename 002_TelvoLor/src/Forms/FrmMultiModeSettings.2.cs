@@ -193,9 +193,9 @@ namespace TelvoLor.Forms
                     isCurFreqUHR).ToString(this._nfi_cc);
 
 
-                // Coverage is read again from the stored settings, not from the combo just
-                // corrected. Rotation is bracketed against the saved coverage.
-                old_curSecCov = currentMatrixSettings.GetSectorCoverageSetting(controlBoxTag);
+                // Coverage is taken from the combo just corrected. Rotation is bracketed against
+                // the coverage that is saved with it.
+                old_curSecCov = cmbSectorCoverage.Text;
 
                 // Rotation limits depend on coverage, so rotation must be bracketed after
                 // coverage.
