@@ -699,11 +699,10 @@ namespace TelvoLor.Forms
             double.TryParse(sonarSettings.SectorRotate, _ns_en_float, _nfi_en, out sectorRotate);
 
             frequency = Parent.Settings.BracketAllowableFrequency(frequency);
-            // The frequency uses the thread culture's default format, while coverage and rotate
-            // use _nfi_cc explicitly.
-            string f = frequency.ToString();
-            string a = sectorCoverage.ToString(_nfi_cc);
-            string b = sectorRotate.ToString(_nfi_cc);
+            // The frequency, coverage and rotate are stored with en-US numbers.
+            string f = frequency.ToString(_nfi_en);
+            string a = sectorCoverage.ToString(_nfi_en);
+            string b = sectorRotate.ToString(_nfi_en);
 
             mmSettings.SetAbsorptionSetting(nSlot, sonarSettings.Absorption.Value);
             mmSettings.SetFrequencySetting(nSlot, f);
