@@ -616,14 +616,18 @@ namespace TelvoLor
                     String path = Path.Combine(Path.GetDirectoryName(sDefaultConfigPath), "RoboSettingsTable.ini");
                     // If the table file is missing, defaults are written and then reloaded into
                     // both heads. The reload is what makes head 1 and head 2 share one
-                    // configuration. When the file already loads for head 1, head 2's table is not
-                    // loaded here.
+                    // configuration. When the file already loads for head 1, head 2's table is
+                    // loaded from the same file.
                     if (_Robo1.Table.LoadFromFile(path) == false)
                     {
                         _Robo1.Table.CreateDefaultValues2022_2024();
                         _Robo1.Table.SaveToFile(path);
                         // reload from file so Robo1-Robo2 link to a common configuration
                         _Robo1.Table.LoadFromFile(path);
+                        _Robo2.Table.LoadFromFile(path);
+                    }
+                    else
+                    {
                         _Robo2.Table.LoadFromFile(path);
                     }
                 }

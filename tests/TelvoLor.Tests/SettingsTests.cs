@@ -58,6 +58,12 @@ namespace TelvoLor.Tests
 				Assert.Equal(mmModeSelect.idxCustom_2, loaded.MultiModeSettings.MissionModeEnum);
 				Assert.Equal("Pipeline survey", loaded.MultiModeSettings.ModeName2);
 				Assert.Equal("200", loaded.MultiModeSettings.Custom2.GetFrequencySetting(1));
+
+				// the first load wrote the Robo table file; a load that finds it gives head 2 the table too
+				Settings again = NewSettings();
+				Assert.True(again.Load(path));
+				Assert.NotEqual(0, again.Robo.Table.Count);
+				Assert.Equal(again.Robo.Table.Count, again.Robo2.Table.Count);
 			}
 			finally
 			{
