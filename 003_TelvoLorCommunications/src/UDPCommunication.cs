@@ -267,10 +267,16 @@ namespace TelvoLor.Communications
             #region UPDATE to have Loop Communication
 
             // The loop re-arms outside the try, so a failed EndReceive or a throwing handler still
-            // keeps receiving. Only bClosing stops it.
+            // keeps receiving. Only bClosing, or a client already closed by Close, stops it.
             if (bClosing == false)
             {
-                _udpClient.BeginReceive(ReceiveCallback, null);
+                try
+                {
+                    _udpClient.BeginReceive(ReceiveCallback, null);
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
 
             #endregion
