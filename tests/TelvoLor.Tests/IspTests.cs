@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TelvoLor.Controls;
@@ -42,6 +44,31 @@ namespace TelvoLor.Tests
 				Assert.Equal(before + 1, display.TVG.Value);
 				Assert.Equal(display.TVG.DisplayText, Find<Label>(monitor, "lblTVG").Text);
 				Assert.Equal(new object[] { display.TVG }, notified.ToArray());
+			}
+		}
+
+		[Fact]
+		public void StoredFractionalPulseWidthIsShownUnderACommaDecimalCulture()
+		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				ISP isp = new ISP();
+				isp.Initialize();
+				isp.PulseTypeEnum = enumISP_PulseType.ISP_pt_CW;
+				isp.PulseWidth_forCW = "2.5";
+				ISP_DisplaySettings display = new ISP_DisplaySettings();
+				display.Initialize();
+				using (ISP_Monitor monitor = new ISP_Monitor())
+				{
+					monitor.InitializeSettings(isp, display);
+					Assert.Equal(2.5f, isp.PulseWidth.Value);
+				}
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
 			}
 		}
 

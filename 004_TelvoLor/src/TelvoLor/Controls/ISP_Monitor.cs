@@ -52,8 +52,8 @@ namespace TelvoLor.Controls
         }
 
         /// <summary>
-        /// Current-culture formats are used for on-screen text and for reading the stored pulse
-        /// widths. En-US formats are used for writing pulse widths back and for reading
+        /// Current-culture formats are used for on-screen text. En-US formats are used for
+        /// reading and writing the stored pulse widths and for reading
         /// SecondaryFrequency.
         /// </summary>
         private NumberStyles
@@ -161,8 +161,8 @@ namespace TelvoLor.Controls
                     case enumISP_PulseType.ISP_pt_CW:
                         float.TryParse(
                             this._ISP_Settings.PulseWidth_forCW,
-                            this._ns_cc_float,
-                            this._nfi_cc,
+                            this._ns_en_float,
+                            this._nfi_en,
                             out result
                             );
                         break;
@@ -170,8 +170,8 @@ namespace TelvoLor.Controls
                     case enumISP_PulseType.ISP_pt_FM:
                         float.TryParse(
                             this._ISP_Settings.PulseWidth_forFM,
-                            this._ns_cc_float,
-                            this._nfi_cc,
+                            this._ns_en_float,
+                            this._nfi_en,
                             out result
                             );
                         break;
