@@ -87,6 +87,9 @@ namespace TelvoLor.Objects
 
         public bool IsPingImageReady(UInt32 numPing)
         {
+            if ((_ImagePingsList == null) ||
+                (_PacketArrayLists == null))
+                return false;
 
             int index;
             AI_ImagePing imagePing = null;
