@@ -168,7 +168,7 @@ namespace TelvoLor.Objects
             unionType32 x = new unionType32();
             x.s32 = value;
             _CmdArrayRaw = new structBinaryCommand[_maxCmds];
-            AddCmd(command, x);
+            AddCmd(command, slotNum, x);
         }
         
         // this constructor for those commands with multiple commands
