@@ -35,7 +35,7 @@ namespace TelvoLor.Objects
 			// 1 2 3 4 5 6 7 8 9 10 11 12 13 14 15 ‐
 			// MN TH PE PP SS CA NA SN TS CF HB AM ED DH M0	N.S0
 
-			if (input.GetLength(0) + offset < 4)	// STS0
+			if (input.GetLength(0) - offset < 4)	// STS0
 				return false;
 
 			return BinaryCommand.BytesEqualString(input, offset, "STS0");
@@ -53,7 +53,7 @@ namespace TelvoLor.Objects
 			// 1 2 3 4 5 6 7 8 9 10 11 12 13 14 15    ‐
 			// MN UT VW DL LO RL TL CL HV QF SH NA A0  H0	S0 N.H0
 
-			if (input.GetLength(0) + offset < 4)	// STH0
+			if (input.GetLength(0) - offset < 4)	// STH0
 				return false;
 
 			return BinaryCommand.BytesEqualString(input, offset, "STH0");
