@@ -40,12 +40,12 @@ namespace TelvoLor.Objects
             uint GLWidth  = roundUpToNextPowerOfTwo((uint)inWidth);
 
             // The buffer is reused when its size already matches and is reallocated otherwise. The
-            // out dimensions are updated only on reallocation.
+            // out dimensions are updated on every call.
+            outWidthRGB = (int)(GLWidth);
+            outHeightRGB = (int)(GLHeight);
             if (outImageRGB == null || outImageRGB.Length != 3 * GLWidth * GLHeight)
             {
                 outImageRGB = null;
-                outWidthRGB = (int)(GLWidth);
-                outHeightRGB = (int)(GLHeight);
                 outImageRGB = new byte[3 * outHeightRGB * outWidthRGB];
             }
             // Clearing is needed because a reused buffer still holds the previous frame.
@@ -78,7 +78,7 @@ namespace TelvoLor.Objects
                     for (int iWidth = 0; iWidth < inWidth; iWidth++)
                     {
                         int     i = iWidth + inWidth * iHeight;
-                        int     j = 3 * (iHeight + outWidthRGB * iWidth);
+                        int     j = 3 * (iWidth + outWidthRGB * iHeight);
                         byte    pix = inImage[i];
                         byte    byRed = palette.GetPaletteColorComponent(pix, 0);
                         byte    byGrn = palette.GetPaletteColorComponent(pix, 1);
