@@ -128,6 +128,13 @@ namespace TelvoLor.Objects
                 networkmessage.Byte_count = (ushort)IPAddress.HostToNetworkOrder((short)host_message_body.Byte_count);
             }
             networkmessage.Transaction_number = (ushort)IPAddress.HostToNetworkOrder((short)host_message_body.Transaction_number); // Transaction number is an unsigned counter
+            ushort checksum = (ushort)((host_message_body.Transaction_number >> 8) + (host_message_body.Transaction_number & 0xFF)
+                + host_message_body.IPaddress_Network_part_1 + host_message_body.IPaddress_Network_part_2
+                + host_message_body.IPaddress_Host_part_1 + host_message_body.IPaddress_Host_part_2
+                + host_message_body.Subnet_mask_Network_part_1 + host_message_body.Subnet_mask_Network_part_2
+                + host_message_body.Subnet_mask_Host_part_1 + host_message_body.Subnet_mask_Host_part_2
+                + host_message_body.Pad_0 + host_message_body.Pad_1);
+            networkmessage.Checksum = (ushort)IPAddress.HostToNetworkOrder((short)checksum);
 
             Marshal.StructureToPtr(networkmessage, pStruct, true);
             Marshal.Copy(pStruct, cmdBytes, 0, nSizeOfStruct);
