@@ -49,8 +49,8 @@ namespace TelvoLor.Objects
 
 			try
 			{
-				// Beam angles follow the 28-byte section header
-				int pos = offset + 28;
+				// Beam angles follow the 8-byte section header
+				int pos = offset + 8;
 				for (int beam = 0; beam < numBeams; beam++, pos += 4)
 				{
 					float angle = BinaryCommand.ExtractNetworkToHostToFloat(input, pos);

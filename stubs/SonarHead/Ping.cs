@@ -232,7 +232,7 @@ namespace SonarHead
 		{
 			Wire w = new Wire().Str("AID0", 4).U32(0).U32(0);
 			H0(w, _Beams);
-			w.Str("A1", 2).U16(28 + 4 * _Beams).Raw(new byte[24], 0, 24);
+			w.Str("A1", 2).U16(8 + 4 * _Beams).F32(0);
 			for (int b = 0; b < _Beams; b++)
 			{
 				w.F32(_Angle[b]);

@@ -237,10 +237,10 @@ namespace TelvoLor.Tests
 			{
 				Assert.True(ai.Start(47977));
 				// H0 (116 bytes, 2 beams) and A1 (beam angles -0.5 and 0.5 rad) of ping 5
-				byte[] header = ImageDatagram("H0", 116 + 36, 2, 116, 2, 36, 5, 4, 114, 2, 2);
-				Put(header, 12 + 116, 0x41310024);	// "A1", 36 bytes
-				Put(header, 12 + 116 + 28, BitConverter.ToUInt32(BitConverter.GetBytes(-0.5f), 0));
-				Put(header, 12 + 116 + 32, BitConverter.ToUInt32(BitConverter.GetBytes(0.5f), 0));
+				byte[] header = ImageDatagram("H0", 116 + 16, 2, 116, 2, 36, 5, 4, 114, 2, 2);
+				Put(header, 12 + 116, 0x41310010);	// "A1", 16 bytes
+				Put(header, 12 + 116 + 8, BitConverter.ToUInt32(BitConverter.GetBytes(-0.5f), 0));
+				Put(header, 12 + 116 + 12, BitConverter.ToUInt32(BitConverter.GetBytes(0.5f), 0));
 				udp.Send(header, header.Length, "127.0.0.1", 47980);
 				Thread.Sleep(300);
 				Assert.False(ai.IsPingImageReady(5));
