@@ -194,7 +194,7 @@ namespace TelvoLor.Objects
         public void Enable(bool bEnable)
         {
             _Enabled = bEnable;
-            _LastStartRangeMeters = 0;
+            _LastStartRangeMeters = double.NaN;
             if (bEnable)
             {
                 string RangeValues = _ParentSonar.Range.DisplayTextInt(false);
@@ -262,9 +262,9 @@ namespace TelvoLor.Objects
                 return;
             if (!_BinaryBathyPacket.Initialize(e.Bytes, 0, e.Bytes.Length))
                 return;
-            // Zero means no table entry has been applied since enabling, so there is no base gain
+            // NaN means no table entry has been applied since enabling, so there is no base gain
             // to adjust from.
-            if (_LastStartRangeMeters == 0) // No range increment has been performed yet
+            if (double.IsNaN(_LastStartRangeMeters)) // No range increment has been performed yet
                 return;
 
             simpleBathy pktBinaryBathy = _BinaryBathyPacket.pktBinaryBathy;

@@ -192,6 +192,14 @@ namespace TelvoLor.Tests
 				// its intensities are far below the target saturation
 				display.Send(Ping(1, 1500));
 				Assert.True(PumpUntil(() => sonar.Gain.Value == entry.Gain + 1), sonar.Gain.Value.ToString());
+
+				// 3 m lies in the table's first band, which starts at range 0
+				sonar.Range.SetArray(2);
+				RoboEntry first = display.Main.Settings.Robo.Table.FindEntry(sonar.Range.Value);
+				Assert.Equal(0, first.RangeStart);
+				Assert.Equal(first.Gain, sonar.Gain.Value);
+				display.Send(Ping(2, 1500));
+				Assert.True(PumpUntil(() => sonar.Gain.Value == first.Gain + 1), sonar.Gain.Value.ToString());
 			}
 		}
 
