@@ -269,6 +269,7 @@ namespace TelvoLor.Objects
 		public Zoom()
 		{
 			_Units = "x";
+			this.Set(2);
 		}
 
         public override void Up()
