@@ -117,6 +117,9 @@ namespace TelvoLor.Objects
 				return 0;
 			}
 
+			if ((_currentIdx + samples.Length) > _dataArray_D1.Length)
+				return 0;
+
 			// Test Pattern Mode
 			if (_testPattern)
 			{
