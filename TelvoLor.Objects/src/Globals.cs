@@ -64,7 +64,7 @@ namespace TelvoLor.Objects
 		/// <summary>
 		/// When set, TruePix is sent to the GUI port + 7 instead of the snippets port.
 		/// </summary>
-		public static bool UsePortBlockingFix_SC346 = false;
+		public static bool UsePortBlockingFix = false;
 		/// <summary>
 		/// Lets 2020 heads use the full sector coverage instead of SectorCoverageMax_2020.
 		/// </summary>

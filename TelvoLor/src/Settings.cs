@@ -2508,7 +2508,7 @@ namespace TelvoLor
             // DAQ indices 0–2 belong to head index Zero and 3–5 to head index One: bathy, snippets
             // (or GUI) and water column for each.
             _BinaryDiscovery.SetDaqInfo(0, _NetworkSettings.Bathy1_IP, _NetworkSettings.Bathy1_Port, (byte)Globals.HeadIndex.Zero);
-            if (TelvoLor.Objects.Globals.UsePortBlockingFix_SC346)
+            if (TelvoLor.Objects.Globals.UsePortBlockingFix)
             {
                 // When the global flag is set, this DAQ stream goes to the GUI endpoint at port
                 // Gui1_Port + 7 instead of the Snippets endpoint. With Gui1_Port 5000 it uses
@@ -2522,7 +2522,7 @@ namespace TelvoLor
             _BinaryDiscovery.SetDaqInfo(2, _NetworkSettings.WC1_IP, _NetworkSettings.WC1_Port, (byte)Globals.HeadIndex.Zero);
 
             _BinaryDiscovery.SetDaqInfo(3, _NetworkSettings.Bathy2_IP, _NetworkSettings.Bathy2_Port, (byte)Globals.HeadIndex.One);
-            if (TelvoLor.Objects.Globals.UsePortBlockingFix_SC346)
+            if (TelvoLor.Objects.Globals.UsePortBlockingFix)
             {
                 // Same redirection for head 2: Gui2_Port + 7 replaces the Snippets2 endpoint.
                 _BinaryDiscovery.SetDaqInfo(4, _NetworkSettings.Gui2_IP, _NetworkSettings.Gui2_Port + 7, (byte)Globals.HeadIndex.One); // moved to GUI

@@ -194,7 +194,7 @@ namespace TelvoLor.Forms
 
 			// Close before Open and -= before += leave one receiver and one handler if this runs
 			// again. The port is the head's base port plus the TruePix offset.
-			if (!Globals.UsePortBlockingFix_SC346)
+			if (!Globals.UsePortBlockingFix)
 			{
 				_ReceiveManager.OnReceive -= TruePix_OnReceive;
 				_ReceiveManager.Close();
@@ -224,7 +224,7 @@ namespace TelvoLor.Forms
 		void FrmTruePixMonitor_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			RedrawTimer_Stop();
-			if (!Globals.UsePortBlockingFix_SC346)
+			if (!Globals.UsePortBlockingFix)
 			{
 				_ReceiveManager.OnReceive -= TruePix_OnReceive;
 				_ReceiveManager.Close();
