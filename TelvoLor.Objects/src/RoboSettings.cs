@@ -36,9 +36,9 @@ namespace TelvoLor.Objects
         private enumDisplayUnits _DisplayUnits = enumDisplayUnits.None;
         private int _GainMinValue = 1;
         private int _GainMaxValue = 45;
-        private int _TargetSaturationPercentage = 80;
-        private int _TargetSaturationGate = 5;
-        private int _MaxGainOffset = 5;
+        private int _TargetSaturationPercentage = RoboDefaults.TARGET_SATURATION_PERCENTAGE;
+        private int _TargetSaturationGate = RoboDefaults.TARGET_SATURATION_GATE;
+        private int _MaxGainOffset = RoboDefaults.MAX_GAIN_OFFSET;
 
         private readonly object _Lock;
 

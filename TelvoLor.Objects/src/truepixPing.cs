@@ -175,7 +175,7 @@ namespace TelvoLor.Objects
 				v_port = GetPoint(_dataType, truepixDataSeries.Port, numRawPts - 1);
 				v_stbd = GetPoint(_dataType, truepixDataSeries.Stbd, numRawPts - 1);
 
-				while (x < 1024)
+				while (x < truepixPing.pingBuckets)
 				{
 					ret.SetBucket(truepixDataSeries.Port, x, v_port);
 					ret.SetBucket(truepixDataSeries.Stbd, x, v_stbd);
