@@ -574,11 +574,11 @@ namespace TelvoLor.Objects
             byte[] bytes = new byte[4];
             // "CMD0" heads every packet, and ParseCommand rejects responses that do not start with
             // it.
-            string after2 = _CmdStrings[0];
+            string header = _CmdStrings[(int)enumBinaryCommand.Header];
             ASCIIEncoding encoding = new ASCIIEncoding();
-            bytes = encoding.GetBytes(after2);
-            int idx2 = 0;
-            idx2 += CopyBytes(bytes, 0, ref _CmdBytesSwapped, idx2, 4);
+            bytes = encoding.GetBytes(header);
+            int offset = 0;
+            offset += CopyBytes(bytes, 0, ref _CmdBytesSwapped, offset, 4);
             for (int i = 0; i < _ArrayPosition; i++)
             {
                 //cmd
@@ -587,7 +587,7 @@ namespace TelvoLor.Objects
                 // host-order ToInt32 in FillCmdString. "GAN0" therefore stays "GAN0" on the wire
                 // on either byte order, and the code never passes through HostToNetworkOrder.
                 bytes = BitConverter.GetBytes(cmdType);
-                idx2 += CopyBytes(bytes, 0, ref _CmdBytesSwapped, idx2, 4);
+                offset += CopyBytes(bytes, 0, ref _CmdBytesSwapped, offset, 4);
                 //value
                 int cmdValue = _CmdArrayRaw[i].cmdValue.s32;
                 // Only the value is swapped to network order. With bUseHostToNetworkOrdering
@@ -597,7 +597,7 @@ namespace TelvoLor.Objects
                     cmdValue = IPAddress.HostToNetworkOrder(cmdValue);
                 }
                 bytes = BitConverter.GetBytes(cmdValue);
-                idx2 += CopyBytes(bytes, 0, ref _CmdBytesSwapped, idx2, 4);                
+                offset += CopyBytes(bytes, 0, ref _CmdBytesSwapped, offset, 4);                
             }
             return _CmdBytesSwapped;
         }
@@ -957,29 +957,28 @@ namespace TelvoLor.Objects
             }
             ASCIIEncoding ascEncoding = new ASCIIEncoding();
             string myString = ascEncoding.GetString(cmdBytes, 0, 4);
-            if (!myString.Equals(_CmdStrings[0]))
+            if (!myString.Equals(_CmdStrings[(int)enumBinaryCommand.Header]))
             {
                 return false;
             }
             cmdType = ascEncoding.GetString(cmdBytes, 4, 4);
             // Only these fourteen codes count as a command response: ABS0, GAN0, DGB0, DGA0, DGS0,
-            // PNG0, TXP0, TXL0, RNG0, SEW0, SER0, SPR0, WCR0 and WCR1. They are chosen by index
-            // into _CmdStrings, so these indices must follow any edit to that table. When a code
+            // PNG0, TXP0, TXL0, RNG0, SEW0, SER0, SPR0, WCR0 and WCR1. When a code
             // is rejected, cmdType still holds it although false is returned.
-            if (!(cmdType.Equals(_CmdStrings[1])
-                || cmdType.Equals(_CmdStrings[25])
-                || cmdType.Equals(_CmdStrings[26])
-                || cmdType.Equals(_CmdStrings[27])
-                || cmdType.Equals(_CmdStrings[28])
-                || cmdType.Equals(_CmdStrings[41])
-                || cmdType.Equals(_CmdStrings[45])
-                || cmdType.Equals(_CmdStrings[54])
-                || cmdType.Equals(_CmdStrings[55])
-                || cmdType.Equals(_CmdStrings[60])
-                || cmdType.Equals(_CmdStrings[61])
-                || cmdType.Equals(_CmdStrings[67])
-                || cmdType.Equals(_CmdStrings[83])
-                || cmdType.Equals(_CmdStrings[84])))
+            if (!(cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.Absorption])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.Gain])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.GateMax])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.GateMin])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.GateSlope])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.Ping])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.Power])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.PulseLength])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.Range])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.SectorCoverage])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.SectorRotate])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.Spreading])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.WaterColumnRecordStopHd1])
+                || cmdType.Equals(_CmdStrings[(int)enumBinaryCommand.WaterColumnRecordStopHd2])))
             {
                 return false; // not a command response
             }
@@ -996,9 +995,9 @@ namespace TelvoLor.Objects
         private void FillCmdString(int idxCmd, enumBinaryCommand cmd)
         {
             byte[] bytes;
-            string after = _CmdStrings[(int)cmd];
+            string code = _CmdStrings[(int)cmd];
             ASCIIEncoding encoding = new ASCIIEncoding();
-            bytes = encoding.GetBytes(after);
+            bytes = encoding.GetBytes(code);
             //god dang little/big endianness!!
             if (bytes.Length > 4)
             {
@@ -1018,14 +1017,14 @@ namespace TelvoLor.Objects
         private void FillCmdString(int idxCmd, enumBinaryCommand cmd, int slot)
         {
             byte[] bytes;
-            string after = _CmdStrings[(int)cmd];
+            string code = _CmdStrings[(int)cmd];
             // The slot replaces the fourth character, so "RGA0" with slot 3 becomes "RGA3". Slots
             // 0 to 9 keep four bytes. A slot of 10 or more, or any negative slot, makes five bytes
             // and throws before the command count moves.
-            after = after.Remove(3);
-            after = after + slot.ToString();
+            code = code.Remove(3);
+            code = code + slot.ToString();
             ASCIIEncoding encoding = new ASCIIEncoding();
-            bytes = encoding.GetBytes(after);
+            bytes = encoding.GetBytes(code);
             //god dang little/big endianness!!
             if (bytes.Length > 4)
             {
