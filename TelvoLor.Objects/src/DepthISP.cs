@@ -69,12 +69,12 @@ namespace TelvoLor.Objects
 				}
 				// Limits are recomputed in the new unit before the converted value is clamped
 				// against them.
-				SetMinMaxDefaults2();
+				SetMinMaxDefaults();
 				Set(fValue);
 			}
 		}
 
-		public void SetMinMaxDefaults2()
+		public void SetMinMaxDefaults()
 		{
 			// Limit delegates and the defaults are read in metres, then scaled below when the unit
 			// is not metres.
@@ -117,7 +117,7 @@ namespace TelvoLor.Objects
 		{
 			// Limits are refreshed on every Set, so a changed delegate result takes effect
 			// immediately.
-			SetMinMaxDefaults2();
+			SetMinMaxDefaults();
 			// Clamps to the range [_DefaultMin, _DefaultMax]. Up and Down therefore stop at the
 			// limits.
 			if(value < _DefaultMin)

@@ -160,83 +160,83 @@ namespace TelvoLor.Objects
                     + 4 * _simbox_ip.Length + 2 * _simbox_baseport.Length + 4 * _daq_ip.Length + 2 * _daq_baseport.Length + 4 * _spare.Length;
 
             byte[] cmdBytes = new byte[size];
-            byte[] activity;
+            byte[] buffer;
             int index = 0;
-            activity = BitConverter.GetBytes(_PacketName.u32);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+            buffer = BitConverter.GetBytes(_PacketName.u32);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
             index += BinaryUtils.CopyBytes(_SerialNumber, 0, ref cmdBytes, index, _SerialNumber.Length);
 
             int tempint = System.Net.IPAddress.HostToNetworkOrder(_ConfigID.s32);
-            activity = BitConverter.GetBytes(tempint);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+            buffer = BitConverter.GetBytes(tempint);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
 
             tempint = System.Net.IPAddress.HostToNetworkOrder(_subnet_mask.s32);
-            activity = BitConverter.GetBytes(tempint);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+            buffer = BitConverter.GetBytes(tempint);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
 
             tempint = System.Net.IPAddress.HostToNetworkOrder(_gateway_ip.s32);
-            activity = BitConverter.GetBytes(tempint);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+            buffer = BitConverter.GetBytes(tempint);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
 
             tempint = System.Net.IPAddress.HostToNetworkOrder(_gui_ip.s32);
-            activity = BitConverter.GetBytes(tempint);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+            buffer = BitConverter.GetBytes(tempint);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
 
             short tempshort = System.Net.IPAddress.HostToNetworkOrder((short)_gui_baseport);
-            activity = BitConverter.GetBytes(tempshort);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 2);
+            buffer = BitConverter.GetBytes(tempshort);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 2);
 
             tempshort = System.Net.IPAddress.HostToNetworkOrder((short)_system);
-            activity = BitConverter.GetBytes(tempshort);
-            index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 2);
+            buffer = BitConverter.GetBytes(tempshort);
+            index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 2);
 
             for (int i = 0; i < _head_ip.Length; i++)
             {
                 tempint = System.Net.IPAddress.HostToNetworkOrder(_head_ip[i].s32);
-                activity = BitConverter.GetBytes(tempint);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+                buffer = BitConverter.GetBytes(tempint);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
             }
 
             for (int i = 0; i < _head_baseport.Length; i++)
             {
                 tempshort = System.Net.IPAddress.HostToNetworkOrder((short)_head_baseport[i]);
-                activity = BitConverter.GetBytes(tempshort);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 2);
+                buffer = BitConverter.GetBytes(tempshort);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 2);
             }
 
             for (int i = 0; i < _simbox_ip.Length; i++)
             {
                 tempint = System.Net.IPAddress.HostToNetworkOrder(_simbox_ip[i].s32);
-                activity = BitConverter.GetBytes(tempint);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+                buffer = BitConverter.GetBytes(tempint);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
             }
 
             for (int i = 0; i < _simbox_baseport.Length; i++)
             {
                 tempshort = System.Net.IPAddress.HostToNetworkOrder((short)_simbox_baseport[i]);
-                activity = BitConverter.GetBytes(tempshort);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 2);
+                buffer = BitConverter.GetBytes(tempshort);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 2);
             }
 
             for (int i = 0; i < _daq_ip.Length; i++)
             {
                 tempint = System.Net.IPAddress.HostToNetworkOrder(_daq_ip[i].s32);
-                activity = BitConverter.GetBytes(tempint);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+                buffer = BitConverter.GetBytes(tempint);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
             }
 
             for (int i = 0; i < _daq_baseport.Length; i++)
             {
                 tempshort = System.Net.IPAddress.HostToNetworkOrder((short)_daq_baseport[i]);
-                activity = BitConverter.GetBytes(tempshort);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 2);
+                buffer = BitConverter.GetBytes(tempshort);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 2);
             }
 
             for (int i = 0; i < _spare.Length; i++)
             {
                 tempint = System.Net.IPAddress.HostToNetworkOrder(_spare[i].s32);
-                activity = BitConverter.GetBytes(tempint);
-                index += BinaryUtils.CopyBytes(activity, 0, ref cmdBytes, index, 4);
+                buffer = BitConverter.GetBytes(tempint);
+                index += BinaryUtils.CopyBytes(buffer, 0, ref cmdBytes, index, 4);
             }
 
             return cmdBytes;

@@ -158,7 +158,7 @@ namespace TelvoLor.Objects
         /// <param name="network_message_body"></param>
         /// <param name="message32"></param>
         /// <returns></returns>
-        static public bool FindMessage32FromHostMessage(byte[] network_message_body, out structMessage32 message32)
+        static public bool FindMessage32FromNetworkMessage(byte[] network_message_body, out structMessage32 message32)
         {
             int index = 0;
             string msg_start;
@@ -267,7 +267,7 @@ namespace TelvoLor.Objects
         {
             this.datetimeLastReceive = System.DateTime.Now;
             structMessage32 lastMessage32Received;
-            if (INS_Message32.FindMessage32FromHostMessage(e.Bytes, out lastMessage32Received))
+            if (INS_Message32.FindMessage32FromNetworkMessage(e.Bytes, out lastMessage32Received))
             {
                 lock (_lockMessage32)
                 {

@@ -45,14 +45,14 @@ namespace TelvoLor.Objects
 		/// </summary>
 		public INS_Group119_Packet GetLatestPacket()
 		{
-			INS_Group119_Packet lTol119Packet;
+			INS_Group119_Packet latestPacket;
 
 			lock (_lockLatestPacket)
 			{
-				lTol119Packet = packetGroup119;
+				latestPacket = packetGroup119;
 			}
 
-			return lTol119Packet;
+			return latestPacket;
 		}
 
 		private void _ReceiveManager_Group119_OnReceive(object sender, PacketEventArgs e)

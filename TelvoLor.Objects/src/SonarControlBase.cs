@@ -394,7 +394,7 @@ namespace TelvoLor.Objects
         
         public static bool ParseFromCmdLineParameter(string param)
         {
-            bool ok = true;
+            bool parseFailed = true;
             if (param.StartsWith("/saturation", true, System.Globalization.CultureInfo.CurrentCulture))
             {
                 string[] delim = {"=", ","};
@@ -402,16 +402,16 @@ namespace TelvoLor.Objects
                 if (args.Length == 6)
                 {
                     double[] value = new double[args.Length];
-                    ok = false;
+                    parseFailed = false;
                     for(int i=1; i<args.Length; i++)
                     {
                         if(!double.TryParse(args[i], out value[i]))
                         {
-                            ok = true;
+                            parseFailed = true;
                             break;
                         }
                     }
-                    if (! ok)
+                    if (! parseFailed)
                     {
                         MaxGainDb = Math.Max(value[1], value[2]);
                         MinGainDb = Math.Min(value[1], value[2]);
