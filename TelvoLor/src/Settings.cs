@@ -1770,14 +1770,13 @@ namespace TelvoLor
         /// </summary>
         private int ControlValueStepDelta_PulseLength(TelvoLor.Objects.SonarControlBase<int> sonarControl)
         {
-            bool ctrlKeyPressed = ((Control.ModifierKeys & Keys.Shift) == Keys.Shift);
+            bool shiftKeyPressed = ((Control.ModifierKeys & Keys.Shift) == Keys.Shift);
             bool mouseLeftPressed = ((Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left);  // when control is changed via mouse scroll
             bool mouseRightPressed = ((Control.MouseButtons & MouseButtons.Right) == MouseButtons.Right);  // when control is changed via mouse scroll
             int currentValue = sonarControl.Value;
             int snappedValue = 0;
 
-            // The test uses the Shift key, whatever the variable is called.
-            if (ctrlKeyPressed)
+            if (shiftKeyPressed)
             {
                 if (mouseLeftPressed || mouseRightPressed)
                 {
@@ -2078,9 +2077,7 @@ namespace TelvoLor
             lock (lock_heads_settings)
             {
                 float dHeadTilt = ParseFloat(sonar.SonarHeadTilt);
-                // Despite its name, this holds the ping rate and is clamped to the ping-rate
-                // limits.
-                float dMinRange = ParseFloat(sonar.SetPingRateLimit);
+                float dPingRateLimit = ParseFloat(sonar.SetPingRateLimit);
                 float dProjectorZOffset = ParseFloat(sonar.ProjectorZOffset);
 
                 if (dHeadTilt < Globals.HeadTiltMin)
@@ -2091,19 +2088,19 @@ namespace TelvoLor
                 {
                     dHeadTilt = Globals.HeadTiltMax;
                 }
-                if (dMinRange < Globals.PingRateHzMin)
+                if (dPingRateLimit < Globals.PingRateHzMin)
                 {
-                    dMinRange = Globals.PingRateHzMin;
+                    dPingRateLimit = Globals.PingRateHzMin;
                 }
-                if (dMinRange > Globals.PingRateHzMax)
+                if (dPingRateLimit > Globals.PingRateHzMax)
                 {
-                    dMinRange = Globals.PingRateHzMax;
+                    dPingRateLimit = Globals.PingRateHzMax;
                 }
                 sonar.Frequency = BracketFrequency(sonar.Frequency, sonar.GetHeadNum());
                 sonar.SonarHeadTilt = dHeadTilt.ToString(_nfi_en);
                 sonar.SectorCoverage = BracketSectorCoverage(sonar.SectorCoverage, sonar.SectorRotate, sonar.UHRModeIsOn, sonar.GetModel());
                 sonar.SectorRotate = BracketSectorRotate(sonar.SectorRotate, sonar.SectorCoverage, sonar.UHRModeIsOn);
-                sonar.SetPingRateLimit = dMinRange.ToString(_nfi_en);
+                sonar.SetPingRateLimit = dPingRateLimit.ToString(_nfi_en);
                 // The projector offset is only re-formatted, not clamped; unparsable text becomes
                 // "0".
                 sonar.ProjectorZOffset = dProjectorZOffset.ToString(_nfi_en);

@@ -351,7 +351,7 @@ namespace TelvoLor.Forms
 
         int numPoints = simpleBathyPkt.points;
         double velocity = simpleBathyPkt.velocity;
-        double beamwidth = simpleBathyPkt.gain;
+        double gain = simpleBathyPkt.gain;
         double spreading = simpleBathyPkt.spreading;
         double absorption = simpleBathyPkt.absorption;
         double h = 1.0 / this.glControlSaturationMonitor.Width;
@@ -368,7 +368,7 @@ namespace TelvoLor.Forms
           // Example: gain 10, spreading 20, absorption 30, range 100 gives 2*10 + 20*log10(100) +
           // 2*30*100/1000 = 20 + 40 + 6 = 66 dB. That is inside minGainDb..maxGainDb, so the
           // clamps below leave it unchanged.
-          double TL = 2 * beamwidth + spreading * Math.Log10(range) + 2 * absorption * range / 1000;// dB
+          double TL = 2 * gain + spreading * Math.Log10(range) + 2 * absorption * range / 1000;// dB
           TL = TL < minGainDb ? minGainDb : TL;
           TL = TL > maxGainDb ? maxGainDb : TL;
 

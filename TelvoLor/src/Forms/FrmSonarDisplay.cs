@@ -13,8 +13,6 @@ using TelvoLor.Controls;
 using TelvoLor.Objects;
 using TelvoLor.ExceptionHandling;
 
-using Wall = TelvoLor.Objects.Globals;
-
 namespace TelvoLor.Forms {
 	public partial class FrmSonarDisplay : UserControl {
 
@@ -97,29 +95,29 @@ namespace TelvoLor.Forms {
 		private void FrmSonarDisplay_Resize(object sender, EventArgs e) {
 			//I hate magic numbers
 			int extentDualMode = 746;
-			int extentSingleOrDualMode = 612;
+			int extentSingleMode = 612;
 
-			lblGatesMin.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblGatesMax.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblRotation.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblWidth.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblDepth.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblPingRate.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblSoundVelocity.Visible	= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblFreq.Visible				= (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
-			lblBottomSamplingMode.Visible = (this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode)) && bDualMode;
+			lblGatesMin.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblGatesMax.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblRotation.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblWidth.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblDepth.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblPingRate.Visible			= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblSoundVelocity.Visible	= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblFreq.Visible				= (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
+			lblBottomSamplingMode.Visible = (this.Width > (bDualMode ? extentDualMode : extentSingleMode)) && bDualMode;
 
 			lblRobo.Visible = false;
 
-			lblGatesMin2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblGatesMax2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblRotation2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblWidth2.Visible			= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblDepth2.Visible			= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblPingRate2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblSoundVelocity2.Visible	= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblFreq2.Visible			= this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
-			lblBottomSamplingMode2.Visible = this.Width > (bDualMode ? extentDualMode : extentSingleOrDualMode);
+			lblGatesMin2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblGatesMax2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblRotation2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblWidth2.Visible			= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblDepth2.Visible			= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblPingRate2.Visible		= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblSoundVelocity2.Visible	= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblFreq2.Visible			= this.Width > (bDualMode ? extentDualMode : extentSingleMode);
+			lblBottomSamplingMode2.Visible = this.Width > (bDualMode ? extentDualMode : extentSingleMode);
 
 			Rectangle r = spltHorizontal.Panel1.ClientRectangle;
 
@@ -987,11 +985,11 @@ namespace TelvoLor.Forms {
 					/* equivalent of toolStripSldrGain */
 					case enumBinaryCommand.SetGainCommand:
 						if(!_Settings.Sonar1.Robo) {
-							if(value.f32 > Wall.GainMax) {
-								value.f32 = Wall.GainMax;
+							if(value.f32 > Globals.GainMax) {
+								value.f32 = Globals.GainMax;
 							}
-							if(value.f32 < Wall.GainMin) {
-								value.f32 = Wall.GainMin;
+							if(value.f32 < Globals.GainMin) {
+								value.f32 = Globals.GainMin;
 							}
 
 							lock(Settings.lock_Sonar1_Settings) 
@@ -1050,11 +1048,11 @@ namespace TelvoLor.Forms {
 					case enumBinaryCommand.SetTransmitPowerCommand:
 					{
 						if(!_Settings.Sonar1.Robo) {
-							if(value.f32 > Wall.PowerMax) {
-								value.f32 = Wall.PowerMax;
+							if(value.f32 > Globals.PowerMax) {
+								value.f32 = Globals.PowerMax;
 							}
-							if(value.f32 < Wall.PowerMin) {
-								value.f32 = Wall.PowerMin;
+							if(value.f32 < Globals.PowerMin) {
+								value.f32 = Globals.PowerMin;
 							}
 
 							lock(Settings.lock_Sonar1_Settings) 
@@ -1088,11 +1086,11 @@ namespace TelvoLor.Forms {
 					/* equivalent of toolStripSldrWindow */
 					case enumBinaryCommand.SetTotalWindowLengthCmd:
 						if(!_Settings.Sonar1.AutoRange) {
-							if(value.f32 > Wall.RangeMax) {
-								value.f32 = Wall.RangeMax;
+							if(value.f32 > Globals.RangeMax) {
+								value.f32 = Globals.RangeMax;
 							}
-							if(value.f32 < Wall.RangeMin) {
-								value.f32 = Wall.RangeMin;
+							if(value.f32 < Globals.RangeMin) {
+								value.f32 = Globals.RangeMin;
 							}
 
 							lock(Settings.lock_Sonar1_Settings) 
