@@ -2603,7 +2603,7 @@ namespace TelvoLor
             commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_Snippets, enumSource));
             commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AcousticImagingHeight, enumSource));
             commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AcousticImagingBrightness, enumCommandParamSource.source_Head1));
-            commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_WaterColumnRecordMode, enumSource));  // SSC-331
+            commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_WaterColumnRecordMode, enumSource));
             if (this.MultiModeSettings.EnableMultiMode == false)
             {
                 // clear multi slots before setting the active slot values
@@ -2653,7 +2653,6 @@ namespace TelvoLor
                     }
                 }
             }
-            // STH0-304 MPG-381 MSP-508
             if (IsAvailable_FLS(sonar.GetHeadNum()))
             {
                 commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_VerticalBeamwidth, enumSource));
@@ -2664,7 +2663,7 @@ namespace TelvoLor
         }
 
         /// <summary>
-        /// SSC-375 2D SAS
+        /// 2D SAS
         /// Send Min Bin if not 0
         /// </summary>
         /// <param name="commands"></param>
@@ -3771,7 +3770,7 @@ namespace TelvoLor
                         command = new BinaryCommand(enumCmd, f);
                     }
                     break;
-                case enumBinaryCommand.cmd_WaterColumnRecordMode:	// SSC-331
+                case enumBinaryCommand.cmd_WaterColumnRecordMode:
                     {
                         VerifySourceAsHead(enumSource, "wrong source for WaterColumnRecordMode in CreateBinaryCommand");
                         sonar = (enumSource == enumCommandParamSource.source_Head2) ? Sonar2 : Sonar1;
