@@ -395,7 +395,7 @@ namespace TelvoLor.Objects
                 double range = ((double)RangeArray.GetValue(count)) / pktBinaryBathy.range;
                 // Angles are passed to Math.Cos as given, so this needs detect_angle and headtilt
                 // in radians.
-                result = range * Math.Cos((double)angle);
+                result = range * Math.Cos(angle);
                 totaldepth += result;
             }
             // Ranges were normalised by the set range before averaging and are scaled back here;

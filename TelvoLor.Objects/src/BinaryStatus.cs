@@ -76,11 +76,11 @@ namespace TelvoLor.Objects
 
 			char blockSize = (char)input[offset + 3];
 			if (blockSize >= '0' && blockSize <= '9')
-				ret = (int)(blockSize - '0');
+				ret = blockSize - '0';
 			else if (blockSize >= 'a' && blockSize <= 'z')
-				ret = (int)(blockSize - 'a') + 10;
+				ret = (blockSize - 'a') + 10;
 			else if (blockSize >= 'A' && blockSize <= 'Z')
-				ret = (int)(blockSize - 'A') + 36;
+				ret = (blockSize - 'A') + 36;
 
 			return ret;
 		}

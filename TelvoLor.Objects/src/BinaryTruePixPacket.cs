@@ -84,7 +84,7 @@ namespace TelvoLor.Objects
 
 				// Extract slot id
 				uint flags = bytes.ExtractNetworkToHostToUInt32(120);
-				_slotNumber = (uint)(flags >> 8 & 0x0F);
+				_slotNumber = flags >> 8 & 0x0F;
 			}
 			// Section D0 or D1
 			else if (secType.Equals("D0") || secType.Equals("D1"))

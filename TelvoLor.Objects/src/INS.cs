@@ -36,10 +36,10 @@ namespace TelvoLor.Objects
         /// <param name="host_part_2"></param>
         public INS_Message32(byte network_part_1, byte network_part_2, byte host_part_1, byte host_part_2)
         {
-            host_message_body.Message_start_0 = (char)'$';
-            host_message_body.Message_start_1 = (char)'M';
-            host_message_body.Message_start_2 = (char)'S';
-            host_message_body.Message_start_3 = (char)'G';
+            host_message_body.Message_start_0 = '$';
+            host_message_body.Message_start_1 = 'M';
+            host_message_body.Message_start_2 = 'S';
+            host_message_body.Message_start_3 = 'G';
 
             host_message_body.Message_ID = 0x0020;
             host_message_body.Byte_count = 0x0010;
@@ -55,8 +55,8 @@ namespace TelvoLor.Objects
             host_message_body.Pad_0 = 0x00;
             host_message_body.Pad_1 = 0x00;
 
-            host_message_body.Message_end_0 = (char)'$';
-            host_message_body.Message_end_1 = (char)'#';
+            host_message_body.Message_end_0 = '$';
+            host_message_body.Message_end_1 = '#';
 
             host_message_body.IPaddress_Network_part_1 = network_part_1;
             host_message_body.IPaddress_Network_part_2 = network_part_2;

@@ -114,9 +114,9 @@ namespace TelvoLor.Objects
 				Time_2 = BinaryCommand.ExtractNetworkToHostToDouble(network_message_body, 16);
 				Distance_tag = BinaryCommand.ExtractNetworkToHostToDouble(network_message_body, 24);
 				// Byte 35 is skipped; it holds the reserved byte after User_ID.
-				Time_types = (byte)network_message_body[32];
-				Distance_type =(byte)network_message_body[33];
-				User_ID = (byte)network_message_body[34];
+				Time_types = network_message_body[32];
+				Distance_type =network_message_body[33];
+				User_ID = network_message_body[34];
 				PacketName = BinaryCommand.ExtractBytesToString(network_message_body, 36, 4);
 				PacketSize = BinaryCommand.ExtractNetworkToHostToUInt16(network_message_body, 40);
 				// Bytes 42 to 43 are the reserved word and are not read.
@@ -140,7 +140,7 @@ namespace TelvoLor.Objects
 				GeneralStatusB = BinaryCommand.ExtractNetworkToHostToUInt32(network_message_body, 120);
 				GeneralStatusC = BinaryCommand.ExtractNetworkToHostToUInt32(network_message_body, 124);
 				StatusExtended = BinaryCommand.ExtractNetworkToHostToUInt32(network_message_body, 128);
-				Satellites = (byte)network_message_body[132];
+				Satellites = network_message_body[132];
 				// Bytes 133 to 135 are reserved; the checksum is stored but not verified here.
 				Checksum = BinaryCommand.ExtractNetworkToHostToUInt16(network_message_body, 136);
 				Group_end = BinaryCommand.ExtractBytesToString(network_message_body, 138, 2);

@@ -140,7 +140,7 @@ namespace TelvoLor.Objects
 		public float ISP_ControlValueMin_DepthMax()
 		{
 			float tmpOrig = ISP_ControlDefaultMin_Depth;
-			float tmpMinDepth = Depth_Min.GetUnits() == enumDisplayUnits.English ? Depth_Min.Value * Globals.fFeet2Meters : (float)Depth_Min.Value;
+			float tmpMinDepth = Depth_Min.GetUnits() == enumDisplayUnits.English ? Depth_Min.Value * Globals.fFeet2Meters : Depth_Min.Value;
 			float ret = Math.Max(tmpOrig, tmpMinDepth);
 			return ret;
 		}
@@ -148,7 +148,7 @@ namespace TelvoLor.Objects
 		public float ISP_ControlValueMax_DepthMin()
 		{
 			float tmpOrig = ISP_ControlDefaultMax_Depth;
-			float tmpMaxDepth = Depth_Max.GetUnits() == enumDisplayUnits.English ? Depth_Max.Value * Globals.fFeet2Meters : (float)Depth_Max.Value;
+			float tmpMaxDepth = Depth_Max.GetUnits() == enumDisplayUnits.English ? Depth_Max.Value * Globals.fFeet2Meters : Depth_Max.Value;
 			float ret = Math.Min(tmpOrig, tmpMaxDepth);
 			return ret;
 		}

@@ -668,7 +668,7 @@ namespace TelvoLor.Objects
 
         public string DisplayTextInt(string strSonarModel)
         {
-            float num = (float)this._Value;
+            float num = this._Value;
             enumSonarModel model = Sonar.GetModelEnumFromString(strSonarModel);
             switch (model)
             {
