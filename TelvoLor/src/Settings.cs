@@ -2685,7 +2685,7 @@ namespace TelvoLor
                 }
                 else
                 {
-                    commands.AddCmd(enumBinaryCommand.cmd_MinRange, (float)fMinRange);
+                    commands.AddCmd(enumBinaryCommand.cmd_MinRange, fMinRange);
                     commands.AddCmd(enumBinaryCommand.cmd_MaxRange, 999f);
                     commands.AddCmd(enumBinaryCommand.cmd_RangeEnable, 1u);
                 }
@@ -3417,7 +3417,7 @@ namespace TelvoLor
                         object lock_heads_settings = (enumSource == enumCommandParamSource.source_Head2) ? lock_Sonar2_Settings : lock_Sonar1_Settings;
                         lock (lock_heads_settings)
                         {
-                            f = (float)sonar.Power.NewValue;
+                            f = sonar.Power.NewValue;
                         }
                         command = new BinaryCommand(enumCmd, f);
                     }
@@ -3478,7 +3478,7 @@ namespace TelvoLor
                         object lock_heads_settings = (enumSource == enumCommandParamSource.source_Head2) ? lock_Sonar2_Settings : lock_Sonar1_Settings;
                         lock (lock_heads_settings)
                         {
-                            f = (float)sonar.Range.NewValue;
+                            f = sonar.Range.NewValue;
                             // Any unit other than meters is treated as feet and converted, so the
                             // head always receives meters.
                             if (this.DisplaySettings.Units != enumDisplayUnits.units_meters)

@@ -15,10 +15,10 @@ namespace TelvoLor
         {
             byte[] newBytes = BitConverter.GetBytes(Convert.ToInt32(sMessage));
 
-            returnBytes[iOffset] = Convert.ToByte(newBytes[0]);
-            returnBytes[iOffset + 1] = Convert.ToByte(newBytes[1]);
-            returnBytes[iOffset + 2] = Convert.ToByte(newBytes[2]);
-            returnBytes[iOffset + 3] = Convert.ToByte(newBytes[3]); 
+            returnBytes[iOffset] = newBytes[0];
+            returnBytes[iOffset + 1] = newBytes[1];
+            returnBytes[iOffset + 2] = newBytes[2];
+            returnBytes[iOffset + 3] = newBytes[3]; 
         }
 
         public static void FillIPAddress(int iOffset, ref byte[] returnBytes, string sMessage)

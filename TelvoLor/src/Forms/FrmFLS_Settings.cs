@@ -159,8 +159,8 @@ namespace TelvoLor.Forms
             lblVSteering.Text = _fVSteeringDegrees.ToString() + "°";
 
             //*** combine the sonar's
-            _Parent.Settings.Sonar1.VerticalSteeringAngleDegrees = (float)_fVSteeringDegrees;
-            _Parent.Settings.Sonar2.VerticalSteeringAngleDegrees = (float)_fVSteeringDegrees;
+            _Parent.Settings.Sonar1.VerticalSteeringAngleDegrees = _fVSteeringDegrees;
+            _Parent.Settings.Sonar2.VerticalSteeringAngleDegrees = _fVSteeringDegrees;
 
             _Parent.Settings.SendAllControlCommands();
         }

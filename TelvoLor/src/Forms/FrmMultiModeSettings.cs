@@ -792,7 +792,7 @@ namespace TelvoLor.Forms
                 tbAbsorption.Text = ((int)Globals.AbsorptionMin).ToString();
             }
 
-            int nSlot = (int)GetControlBoxTag(tbAbsorption);
+            int nSlot = GetControlBoxTag(tbAbsorption);
             int currentValue = currentMatrixSettings.GetAbsorptionSetting(nSlot);
 
             int parsedValue;

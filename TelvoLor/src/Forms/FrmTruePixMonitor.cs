@@ -97,7 +97,7 @@ namespace TelvoLor.Forms
 
 			InitializeComponent();
 
-			_TruePixPingsList  = new System.Collections.ArrayList((int)_maxPings);
+			_TruePixPingsList  = new System.Collections.ArrayList(_maxPings);
 			_TruePixPingsQueue = new System.Collections.ArrayList();
 
 			widthTexture = 2048;
@@ -272,7 +272,7 @@ namespace TelvoLor.Forms
 		{
 			try
 			{
-				this.splitContainer1.SplitterDistance = Math.Max(0, Math.Max(0, this.Size.Height - (int)this.heightLowerPanel - (int)this.formExtra));
+				this.splitContainer1.SplitterDistance = Math.Max(0, Math.Max(0, this.Size.Height - this.heightLowerPanel - this.formExtra));
 			}
 			catch { /* Ignore - Attempted to set splitter distance is smaller than current minimum size. */ }
 		}
@@ -518,7 +518,7 @@ namespace TelvoLor.Forms
 		{
 			int texId = -1;
 
-			texId = (int)OpenGL.GL.GenTexture();
+			texId = OpenGL.GL.GenTexture();
 			ReLoadTextureFromPattern((uint)texId, pattern, ref texWidth, ref texHeight, bSharpResolution, bRepeatPattern);
 
 			return texId;
@@ -806,7 +806,7 @@ namespace TelvoLor.Forms
 					// reset lands on row 0 again.
 					this.row = this.counter++ % this.heightTexture;
 
-					tpPing = (TruePixPing)queue_copy[i];
+					tpPing = queue_copy[i];
 					this._TruePixPingsList.Add(tpPing);
 
 					// Make our texture.
