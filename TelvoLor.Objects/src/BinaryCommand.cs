@@ -237,16 +237,14 @@ namespace TelvoLor.Objects
             // Disabled gates and any unknown mode index both give 0.
             switch (idxGatesMode)
             {
-                case 0: return (uint)1;
+                case 0: return 1;
                 case 1:
                     // The mode sits in the low byte and UserValue from bit 8 up, so mode index 1
                     // with UserValue 5 gives 0x502 (1282). Bits of UserValue above its low 24 are
                     // shifted out.
-                    uint rtn2 = 2 | UserValue << 8;
-                        return rtn2;
+                    return 2 | UserValue << 8;
                 case 2:
-                    uint rtn3 = 3 | UserValue << 8;
-                     return rtn3;
+                    return 3 | UserValue << 8;
                 default: return 0;
             }
         }

@@ -449,8 +449,7 @@ namespace TelvoLor.Objects
 		{
 			byte[] _PacketName              = BinaryUtils.TrimPadToX("R2DD", 4);
             PacketName.u32           		= BitConverter.ToUInt32(_PacketName, 0);
-			uint ip							= BinaryCommand.IPAddressToNumber(GuiIP);
-			gui_ip.u32           			= ip;
+			gui_ip.u32           			= BinaryCommand.IPAddressToNumber(GuiIP);
 			gui_baseport           			= (ushort)GuiPort;             
 			gui_spare           			= 0;
 			gui_spare1           			= new uint[(int)Globals.ARRAY_DIM8];
@@ -458,9 +457,7 @@ namespace TelvoLor.Objects
 
 		public byte[] GetCmdPacket()
 		{
-			byte[] bytes;
-			bytes = CreateBytes();
-            return bytes;
+            return CreateBytes();
 		}
 
         private byte[] CreateBytes()
@@ -488,13 +485,11 @@ namespace TelvoLor.Objects
             tempData = BitConverter.GetBytes(temp);
             index += BinaryUtils.CopyBytes(tempData, 0, ref data, index, (int)Globals.BYTE_COUNT * 2);
 
-			temp = 0;
             tempData = BitConverter.GetBytes(gui_spare);
             index += BinaryUtils.CopyBytes(tempData, 0, ref data, index, (int)Globals.BYTE_COUNT * 2);
 
             for(int i=0; i<gui_spare1.Length; i++)
             {
-				tempInt = 0;
 				tempData = BitConverter.GetBytes(gui_spare1[i]);
 				index += BinaryUtils.CopyBytes(tempData, 0, ref data, index, (int)Globals.BYTE_COUNT * 4);
             }

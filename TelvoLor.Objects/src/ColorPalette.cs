@@ -45,7 +45,6 @@ namespace TelvoLor.Objects
             outHeightRGB = (int)(GLHeight);
             if (outImageRGB == null || outImageRGB.Length != 3 * GLWidth * GLHeight)
             {
-                outImageRGB = null;
                 outImageRGB = new byte[3 * outHeightRGB * outWidthRGB];
             }
             // Clearing is needed because a reused buffer still holds the previous frame.

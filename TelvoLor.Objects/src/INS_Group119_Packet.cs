@@ -160,9 +160,6 @@ namespace TelvoLor.Objects
 		private string Derive_GNSS_FixStatus()
 		{
 			string temp = "";
-			string sB = string.Format("0x{0:X}", GeneralStatusB);
-			string sC = string.Format("0x{0:X}", GeneralStatusC);
-			string sE = string.Format("0x{0:X}", StatusExtended);
 
 			if(BinaryCommand.IsBitSet(GeneralStatusB,25))
 			{
@@ -290,7 +287,6 @@ namespace TelvoLor.Objects
 		/// </summary>
 		private string Derive_GamsStatus()
 		{
-			string sB = string.Format("0x{0:X}", GeneralStatusB);
 			string tempGamsStatus;
 			
 			// "Suspended" leaves the "Complete" counter as it is, so a run of complete reports can

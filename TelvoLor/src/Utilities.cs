@@ -70,9 +70,7 @@ namespace TelvoLor
 
         public static int GetInt(int iOffset, Byte[] currentBytes)
         {
-            int rValue = 0;
-            rValue = BitConverter.ToInt32(GetBytePart(iOffset, currentBytes, 4),0);
-            return rValue;
+            return BitConverter.ToInt32(GetBytePart(iOffset, currentBytes, 4),0);
         }
 
         /// <summary>
@@ -80,9 +78,7 @@ namespace TelvoLor
         /// </summary>
         public static int GetShort(int iOffset, Byte[] currentBytes)
         {
-            int rValue = 0;
-            rValue = BitConverter.ToInt16(GetBytePart(iOffset, currentBytes, 2), 0);
-            return rValue;
+            return BitConverter.ToInt16(GetBytePart(iOffset, currentBytes, 2), 0);
         }
 
         public static string GetString(int iOffset, Byte[] currentBytes, int iSize)

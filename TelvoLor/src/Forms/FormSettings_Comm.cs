@@ -1216,7 +1216,6 @@ namespace TelvoLor.Forms
         // INS Only things below
         private void btnSetIP_Click(object sender, EventArgs e)
         {
-            uint prevUptime = Parent.Settings.GetBinaryDiscovery().GetSim1_Status().power_on_seconds;
             // The four address bytes become the network and host parts of message 32.
             byte[] bytes = ipINS_IP.GetAddressBytes();
             message32_sent = new Objects.INS_Message32(bytes[0], bytes[1], bytes[2], bytes[3]);
@@ -1311,16 +1310,10 @@ namespace TelvoLor.Forms
             // Communication counts as recent only if something has been received at all and the
             // last message 32 came in under five seconds ago.
             bool isRecentCommunication = ((managerINS_ICD.GetLastReceiveTime() > DateTime.MinValue) && (elapedTime.TotalSeconds < 5));
-            // A change of INS address is allowed only while the reported power-on time is 420
-            // seconds or less.
-            bool is_time_elapsed_okay = (isRecentCommunication && (currentUpTime <= 420));
             if (bSetIPmessage32Sent == true)
             {
-                DateTime timeNow2 = DateTime.Now;
-                TimeSpan elapedTime2 = timeNow2.Subtract(datetimeMessage32Sent);
+                TimeSpan elapedTime2 = DateTime.Now.Subtract(datetimeMessage32Sent);
                 int elapedTimeInSeconds = elapedTime2.Seconds;
-                TimeSpan elapedTime3 = DateTime.Now.Subtract(managerINS_ICD.GetLastReceiveTimeMessage32());
-                int nSecmessageReceived = elapedTime3.Seconds;
                 // The reply check runs on the first tick where more than one whole second has
                 // passed since sending. With 500 ms ticks, that is about two seconds after the
                 // click.
