@@ -118,7 +118,7 @@ namespace TelvoLor.Forms
 
             // Index 0 is the item "2", so index 0 gives 2 slots and index 3 gives 5. An index of
             // -1 means nothing is selected and gives 0.
-            return idx + 2;
+            return idx + MultiModeSettings.minSlots;
         }
 
         private int NumSlotsValueToIdx(int value)
@@ -131,7 +131,7 @@ namespace TelvoLor.Forms
                 return -1;
             }
 
-            return value - 2;
+            return value - MultiModeSettings.minSlots;
         }
 
         private void cmbMultiMode_ModeSelect_Enter(object sender, EventArgs e)

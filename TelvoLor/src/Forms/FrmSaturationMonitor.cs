@@ -375,7 +375,7 @@ namespace TelvoLor.Forms
           double y = 20 * Math.Log10(det_int);// dB
           // With TL = 66: 0.44*66 + 40.5 = 69.54 dB, which is under the 96 cap. A detect intensity
           // of 1000 gives y = 60 dB, so the bar reaches 60 / 69.54 ≈ 0.86, or 86 %.
-          double denom = Math.Min(satParam1 * TL + satParam2, 96); // dB
+          double denom = Math.Min(satParam1 * TL + satParam2, satParam3); // dB
 
           // A zero denominator would divide by zero, so that beam is left without a bar.
           if (denom != 0)

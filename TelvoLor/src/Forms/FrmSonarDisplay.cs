@@ -198,7 +198,7 @@ namespace TelvoLor.Forms {
 		}
 
 		private void glControl1_KeyDown(object sender, KeyEventArgs e) {
-			bool bCtrlKey = e.KeyValue == 0x11;
+			bool bCtrlKey = e.KeyCode == Keys.ControlKey;
 			if(bCtrlKey) {
 				Control1.glControl1_KeyDown(sender, e);
 				if(bDualMode)
@@ -207,9 +207,8 @@ namespace TelvoLor.Forms {
 		}
 
 		private void glControl1_KeyUp(object sender, KeyEventArgs e) {
-			bool bCtrlKey = e.KeyValue == 0x11;
+			bool bCtrlKey = e.KeyCode == Keys.ControlKey;
 			if(bCtrlKey) {
-				Point position = Control.MousePosition;
 				Control1.glControl1_KeyUp(sender, e);
 				if(bDualMode)
 					Control2.glControl1_KeyUp(sender, e);
