@@ -2735,39 +2735,39 @@ namespace TelvoLor
         /// </summary>
         private void _SendAllControlCommands()
         {
-            BinaryCommand head1Commands = new BinaryCommand(100);	// pre-allocate the max commands?
-            AddOceanCmds(head1Commands);
-            AppendSonarBinaryCommands(head1Commands, enumCommandParamSource.source_Head1);
-            head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_Intensity, enumCommandParamSource.source_Head1));
-            head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePix, enumCommandParamSource.source_Head1));
-            head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePixGate, enumCommandParamSource.source_Both));
+            BinaryCommand headCommands = new BinaryCommand(100);	// pre-allocate the max commands?
+            AddOceanCmds(headCommands);
+            AppendSonarBinaryCommands(headCommands, enumCommandParamSource.source_Head1);
+            headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_Intensity, enumCommandParamSource.source_Head1));
+            headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePix, enumCommandParamSource.source_Head1));
+            headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePixGate, enumCommandParamSource.source_Both));
             if (this._SensorSettings.GPS_Interface != enumInterfaceIdx.Idx_Disabled)
             {
-                head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TriggerSource, enumCommandParamSource.source_Both));
+                headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TriggerSource, enumCommandParamSource.source_Both));
             }
             if (this.ExtendedServiceMode)
             {
-                head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SlotConfig, enumCommandParamSource.source_Both));
+                headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SlotConfig, enumCommandParamSource.source_Both));
             }
-            AddEngrCmds(head1Commands, cmdDestination.Head1);
-            _Sonar1.Send(head1Commands);
-            head1Commands = new BinaryCommand(100);
-            AddOceanCmds(head1Commands);
-            AppendSonarBinaryCommands(head1Commands, enumCommandParamSource.source_Head2);
-            head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_Intensity, enumCommandParamSource.source_Head2));
-            head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePix, enumCommandParamSource.source_Head2));
-            head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePixGate, enumCommandParamSource.source_Both));
+            AddEngrCmds(headCommands, cmdDestination.Head1);
+            _Sonar1.Send(headCommands);
+            headCommands = new BinaryCommand(100);
+            AddOceanCmds(headCommands);
+            AppendSonarBinaryCommands(headCommands, enumCommandParamSource.source_Head2);
+            headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_Intensity, enumCommandParamSource.source_Head2));
+            headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePix, enumCommandParamSource.source_Head2));
+            headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TruePixGate, enumCommandParamSource.source_Both));
             if (this._SensorSettings.GPS_Interface != enumInterfaceIdx.Idx_Disabled)
             {
-                head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TriggerSource, enumCommandParamSource.source_Both));
+                headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_TriggerSource, enumCommandParamSource.source_Both));
             }
             if (this.ExtendedServiceMode)
             {
-                head1Commands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SlotConfig, enumCommandParamSource.source_Both));
+                headCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SlotConfig, enumCommandParamSource.source_Both));
             }
 			
-            AddEngrCmds(head1Commands, cmdDestination.Head2);
-            _Sonar2.Send(head1Commands);
+            AddEngrCmds(headCommands, cmdDestination.Head2);
+            _Sonar2.Send(headCommands);
 
             SendAllSimCommands(cmdDestination.Sim1);
             SendAllSimCommands(cmdDestination.Sim2);
@@ -2779,65 +2779,65 @@ namespace TelvoLor
         /// </summary>
         public void SendAllSimCommands(cmdDestination destination)
         {
-            TelvoLor.Objects.BinaryCommand cmdGPS = new BinaryCommand(50);
+            TelvoLor.Objects.BinaryCommand simCommands = new BinaryCommand(50);
             // GPS
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedGPSRS232, enumCommandParamSource.source_Both));
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_GPSDriverType, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedGPSRS232, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_GPSDriverType, enumCommandParamSource.source_Both));
             if (_SensorSettings.GPS_Interface != enumInterfaceIdx.Idx_Disabled)
             {
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParityGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PPS_Edge, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SyncInGPS, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SyncOutGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParityGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PPS_Edge, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SyncInGPS, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SyncOutGPS, enumCommandParamSource.source_Both));
             }
             // heading
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedHeadingRS232, enumCommandParamSource.source_Both));
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_HeadingDriverType, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedHeadingRS232, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_HeadingDriverType, enumCommandParamSource.source_Both));
             if (_SensorSettings.Heading_Interface != enumInterfaceIdx.Idx_Disabled)
             {
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressHeading, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortHeading, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudHeading, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsHeading, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParityHeading, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsHeading, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressHeading, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortHeading, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudHeading, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsHeading, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParityHeading, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsHeading, enumCommandParamSource.source_Both));
             }
             // Motion
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedMotionRS232, enumCommandParamSource.source_Both));
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_MotionDriverType, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedMotionRS232, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_MotionDriverType, enumCommandParamSource.source_Both));
             if (_SensorSettings.Motion_Interface != enumInterfaceIdx.Idx_Disabled)
             {
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressMotion, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortMotion, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudMotion, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsMotion, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParityMotion, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsMotion, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressMotion, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortMotion, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudMotion, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsMotion, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParityMotion, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsMotion, enumCommandParamSource.source_Both));
             }
             // SVP
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedSVPRS232, enumCommandParamSource.source_Both));
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SVPDriverType, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_AppInitiatedSVPRS232, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SVPDriverType, enumCommandParamSource.source_Both));
             if (_SensorSettings.SVP_Interface != enumInterfaceIdx.Idx_Disabled)
             {
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressSVP, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortSVP, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudSVP, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsSVP, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParitySVP, enumCommandParamSource.source_Both));
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsSVP, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_IPAddressSVP, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_PortSVP, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_BaudSVP, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_DataBitsSVP, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_ParitySVP, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_StopBitsSVP, enumCommandParamSource.source_Both));
             }
-            cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SonarPower, enumCommandParamSource.source_Both));
+            simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SonarPower, enumCommandParamSource.source_Both));
             if (ExtendedServiceMode)
             {
-                cmdGPS.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SlotConfig, enumCommandParamSource.source_Both));
+                simCommands.AppendCmds(CreateBinaryCommand(enumBinaryCommand.cmd_SlotConfig, enumCommandParamSource.source_Both));
             }
-            AddEngrCmds(cmdGPS, destination);
-            SendCommandTo(cmdGPS, destination);
+            AddEngrCmds(simCommands, destination);
+            SendCommandTo(simCommands, destination);
         }
 
         public bool SendConfigCommands(bool bForceSend)

@@ -148,7 +148,7 @@ namespace TelvoLor.Controls {
             double stepY = 6.0 / this.Size.Height;
 
             double stepV = 0;
-            double stepYed = 0.2; // Currently 5 intervals
+            double labelStep = 0.2; // Currently 5 intervals
             // Runs six times, placing labels at heights 0, 0.2, ... 1.0.
             for (int steps = 0; steps <= 5; steps++) {
                 // Values are rounded to whole numbers. Bottom 0 and top 100 give "0m", "20m" ...
@@ -159,7 +159,7 @@ namespace TelvoLor.Controls {
                 // width 480 it starts at 1 - 5 * 0.0125 = 0.9375.
                 double x = (TicsOnRight) ? 1.0 - text.Length * stepX : 0;
                 StrokePrint.PrintStrokes(text, x, stepV - 0.01, stepX, stepY, TextColor, true, true);
-                stepV += stepYed;
+                stepV += labelStep;
             }
 
             glControl_ISP_Ruler.SwapBuffers();

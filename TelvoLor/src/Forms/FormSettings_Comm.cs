@@ -1563,8 +1563,8 @@ namespace TelvoLor.Forms
             // Control keys such as Backspace, and the space character, were let through above.
             // Every other key that isn't a digit is swallowed. Pasted text never raises KeyPress,
             // so only the colour check in TextChanged sees it.
-            string Regex = @"[\d]";
-            if (!System.Text.RegularExpressions.Regex.IsMatch(e.KeyChar.ToString(), Regex))
+            string digitPattern = @"[\d]";
+            if (!System.Text.RegularExpressions.Regex.IsMatch(e.KeyChar.ToString(), digitPattern))
             {
                 e.Handled = true;
             }
