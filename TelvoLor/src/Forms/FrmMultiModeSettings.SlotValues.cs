@@ -165,7 +165,7 @@ namespace TelvoLor.Forms
 
             float freqVal;
             bool isCurFreqUHR;
-            string old_curSecCov;
+            string newSecCov;
 
 
 
@@ -182,9 +182,6 @@ namespace TelvoLor.Forms
 
                 cmbFrequency.Text = this.Parent.Settings.UHR_FrequencyToString(freqVal);
                 isCurFreqUHR = IsFrequencyUHR(cmbFrequency.Text);
-                old_curSecCov = currentMatrixSettings.GetSectorCoverageSetting(controlBoxTag);
-
-                string secRot = currentMatrixSettings.GetSectorRotateSetting(controlBoxTag);
 
 
                 // now do the coverage/rotate
@@ -195,12 +192,12 @@ namespace TelvoLor.Forms
 
                 // Coverage is taken from the combo just corrected. Rotation is bracketed against
                 // the coverage that is saved with it.
-                old_curSecCov = cmbSectorCoverage.Text;
+                newSecCov = cmbSectorCoverage.Text;
 
                 // Rotation limits depend on coverage, so rotation must be bracketed after
                 // coverage.
                 cmbSectorRotate.Text = this.Parent.Settings.BracketAllowableSectorRotate(
-                    cmbSectorRotate.Text, old_curSecCov, isCurFreqUHR).ToString(this._nfi_cc);
+                    cmbSectorRotate.Text, newSecCov, isCurFreqUHR).ToString(this._nfi_cc);
             }
             catch
             {

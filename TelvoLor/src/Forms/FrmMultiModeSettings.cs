@@ -700,15 +700,15 @@ namespace TelvoLor.Forms
 
             frequency = Parent.Settings.BracketAllowableFrequency(frequency);
             // The frequency, coverage and rotate are stored with en-US numbers.
-            string f = frequency.ToString(_nfi_en);
-            string a = sectorCoverage.ToString(_nfi_en);
-            string b = sectorRotate.ToString(_nfi_en);
+            string frequencyText = frequency.ToString(_nfi_en);
+            string coverageText = sectorCoverage.ToString(_nfi_en);
+            string rotateText = sectorRotate.ToString(_nfi_en);
 
             mmSettings.SetAbsorptionSetting(nSlot, sonarSettings.Absorption.Value);
-            mmSettings.SetFrequencySetting(nSlot, f);
+            mmSettings.SetFrequencySetting(nSlot, frequencyText);
             mmSettings.SetGainSetting(nSlot, (int)sonarSettings.Gain.Value);
-            mmSettings.SetSectorCoverageSetting(nSlot, a);
-            mmSettings.SetSectorRotateSetting(nSlot, b);
+            mmSettings.SetSectorCoverageSetting(nSlot, coverageText);
+            mmSettings.SetSectorRotateSetting(nSlot, rotateText);
             mmSettings.SetSpreadingSetting(nSlot, sonarSettings.Spreading.Value);
         }
 
