@@ -248,7 +248,7 @@ namespace TelvoLor.Objects
 
             int idxLists;
             ArrayList imagePacketList;
-            AI_ImagePing py;
+            AI_ImagePing imagePing;
             if (FindSectionH0(packet, out numPing, out idxM0, out sizeM0))
             {
                 lock (_lockRemovals)
@@ -258,12 +258,12 @@ namespace TelvoLor.Objects
                     else
                     {
                         oldCount = 0;
-                        py = ((AI_ImagePing)_ImagePingsList[idxLists]);
-                        py.secH0.Initialize(packet, idxM0);
+                        imagePing = ((AI_ImagePing)_ImagePingsList[idxLists]);
+                        imagePing.secH0.Initialize(packet, idxM0);
                         Int32 idxA1, sizeA1;
                         if (FindSectionA1(packet, out idxA1, out sizeA1))
                         {
-                            py.secA1.Initialize(packet, idxA1, py.secH0.H0_Beams);
+                            imagePing.secA1.Initialize(packet, idxA1, imagePing.secH0.H0_Beams);
                         }
                     }
                 }
@@ -280,10 +280,10 @@ namespace TelvoLor.Objects
                         imagePacketList = ((ArrayList)_PacketArrayLists[idxLists]);
                         imagePacketList.Add(packetCopy);
 
-                        py = ((AI_ImagePing)_ImagePingsList[idxLists]);
-                        py.TotalBeams = totBeams;
-                        py.TotalBins = totBins;
-                        py.SamplesReceived += ((UInt32)thisBeams * (UInt32)thisBins);
+                        imagePing = ((AI_ImagePing)_ImagePingsList[idxLists]);
+                        imagePing.TotalBeams = totBeams;
+                        imagePing.TotalBins = totBins;
+                        imagePing.SamplesReceived += ((UInt32)thisBeams * (UInt32)thisBins);
                     }
                 }
             }

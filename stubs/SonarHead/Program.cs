@@ -3,7 +3,7 @@
 // the program's jobs run on this machine's loopback. It answers discovery (R2DD -> R2DI) and
 // configuration (R2DC -> R2DS), sends STH0/STS0 status, keeps the CMD0 values it is sent by their
 // 4-character code, and sends each ping's bathy, acoustic-image and TruePix datagrams computed
-// from those values (Ping.cs). How to start it: README.md, "Stand-in sonar head".
+// from those values (Pinger.cs). How to start it: README.md, "Stand-in sonar head".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
