@@ -660,51 +660,40 @@ namespace TelvoLor.Forms
 
             }      
             else
+                StoreIspHeadTilt(txtSonar1_HeadTilt);
+
+        }
+
+        /// <summary>
+        /// Stores the tilt typed in the ISP's column; nothing is sent, as the ISP does not answer.
+        /// </summary>
+        private void StoreIspHeadTilt(TextBox txtHeadTilt)
+        {
+            double d;
+            try
             {
-                double d;
-                try
-                {
-                    d = Convert.ToDouble(txtSonar1_HeadTilt.Text, _nfi_cc);
-                    // ISP tilt is rounded but not clamped.
-                    d = Math.Round(d, 3);
+                d = Convert.ToDouble(txtHeadTilt.Text, _nfi_cc);
+                // ISP tilt is rounded but not clamped.
+                d = Math.Round(d, 3);
 
-                    if (Parent.Settings.ISP.SonarHeadTilt != d.ToString(_nfi_en))
-                        lock (ISP.lock_ISP_Settings)
-                            Parent.Settings.ISP.SonarHeadTilt = d.ToString(_nfi_en);
-
-
-                    //No response from ISP
-
-                }
-                catch
-                {
-                    // An unparsable entry restores the stored ISP tilt. A stored value that cannot
-                    // be parsed shows as 0.
-                    double.TryParse(Parent.Settings.ISP.SonarHeadTilt, _ns_en_float, _nfi_en, out d);
-                    txtSonar1_HeadTilt.Text = d.ToString(_nfi_cc);
-                }
-
+                if (Parent.Settings.ISP.SonarHeadTilt != d.ToString(_nfi_en))
+                    lock (ISP.lock_ISP_Settings)
+                        Parent.Settings.ISP.SonarHeadTilt = d.ToString(_nfi_en);
             }
-
+            catch
+            {
+                // An unparsable entry restores the stored ISP tilt. A stored value that cannot
+                // be parsed shows as 0.
+                double.TryParse(Parent.Settings.ISP.SonarHeadTilt, _ns_en_float, _nfi_en, out d);
+                txtHeadTilt.Text = d.ToString(_nfi_cc);
+            }
         }
 
         private void txtSonar2_HeadTilt_Leave(object sender, EventArgs e)
         {
             if (colConfig == enumColumnConfig.ispCol2)
             {
-                double dIsp;
-                try
-                {
-                    dIsp = Math.Round(Convert.ToDouble(txtSonar2_HeadTilt.Text, _nfi_cc), 3);
-                    if (Parent.Settings.ISP.SonarHeadTilt != dIsp.ToString(_nfi_en))
-                        lock (ISP.lock_ISP_Settings)
-                            Parent.Settings.ISP.SonarHeadTilt = dIsp.ToString(_nfi_en);
-                }
-                catch
-                {
-                    double.TryParse(Parent.Settings.ISP.SonarHeadTilt, _ns_en_float, _nfi_en, out dIsp);
-                    txtSonar2_HeadTilt.Text = dIsp.ToString(_nfi_cc);
-                }
+                StoreIspHeadTilt(txtSonar2_HeadTilt);
                 return;
             }
 
