@@ -104,16 +104,27 @@ namespace TelvoLor
 
         public static bool VerifyPathAndPermissions(string fullpathname)
         {
+            bool fileExists = File.Exists(fullpathname);
             try
             {
-                // Overwrites any existing file at this path with the test text before deleting it.
-                File.WriteAllText(fullpathname, "Testing valid path & permissions.");
+                // An existing file is only opened for writing, so its contents stay; a new one is written and deleted.
+                if (fileExists)
+                {
+                    File.Open(fullpathname, FileMode.Open, FileAccess.Write).Dispose();
+                }
+                else
+                {
+                    File.WriteAllText(fullpathname, "Testing valid path & permissions.");
+                }
             }
             catch
             {
                 return false;
             }
-            File.Delete(fullpathname);
+            if (!fileExists)
+            {
+                File.Delete(fullpathname);
+            }
             return true;
         }
     }

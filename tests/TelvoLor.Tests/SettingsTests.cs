@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using TelvoLor.Objects;
 using Xunit;
@@ -64,6 +65,23 @@ namespace TelvoLor.Tests
 				Assert.True(again.Load(path));
 				Assert.NotEqual(0, again.Robo.Table.Count);
 				Assert.Equal(again.Robo.Table.Count, again.Robo2.Table.Count);
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void VerifyingThePathOfAFileAlreadyThereKeepsTheFile()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "AutoCmds" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllText(path, "ping,range");
+			MethodInfo verify = typeof(TelvoLor.Forms.FrmMain).Assembly.GetType("TelvoLor.Utilities").GetMethod("VerifyPathAndPermissions");
+			try
+			{
+				Assert.True((bool)verify.Invoke(null, new object[] { path }));
+				Assert.Equal("ping,range", File.ReadAllText(path));
 			}
 			finally
 			{
