@@ -107,15 +107,8 @@ namespace TelvoLor
             bool fileExists = File.Exists(fullpathname);
             try
             {
-                // An existing file is only opened for writing, so its contents stay; a new one is written and deleted.
-                if (fileExists)
-                {
-                    File.Open(fullpathname, FileMode.Open, FileAccess.Write).Dispose();
-                }
-                else
-                {
-                    File.WriteAllText(fullpathname, "Testing valid path & permissions.");
-                }
+                // Opened for writing without truncating, so an existing file keeps its contents; a new one is deleted below.
+                File.Open(fullpathname, FileMode.OpenOrCreate, FileAccess.Write).Dispose();
             }
             catch
             {
